@@ -17,20 +17,10 @@ using INT = System.Int32;
 using INT_PTR = System.IntPtr;
 using HWND = System.IntPtr;
 
-using EvteRio.Windows.iGridLib.IO;
-using EvteRio.Windows.iGridLib.Formulas;
-using EvteRio.Windows.iGridLib.Extenders;
 
 namespace EvteRio.Windows.iGridLib;
 
-#region Attributes
 
-[DesignerSerializer("EvteRio.Windows.iGridLib.Design.iGSerializer, EvteRio.Windows.iGridLib.Design.14.0.0.net10, Version=14.0.0.0", "System.ComponentModel.Design.Serialization.CodeDomSerializer, System.Design")]
-[Designer("EvteRio.Windows.iGridLib.Design.iGDesigner, EvteRio.Windows.iGridLib.Design.14.0.0.net10, Version=14.0.0.0")]
-[ToolboxBitmap(typeof(iGrid), "Resources.Toolbox.iGrid.bmp")]
-[Description("Represents the iGrid grid control. Allows you to display and edit tabular data.")]
-
-#endregion
 
 public partial class iGrid : Control, System.ComponentModel.ISupportInitialize, ICustomTypeDescriptor
 {

@@ -7,7 +7,6 @@ using System.Drawing.Drawing2D;
 using System.Drawing.Printing;
 using System.Runtime.CompilerServices;
 using Microsoft.Win32;
-using EvteRio.Windows.iGridLib.Design;
 
 namespace EvteRio.Windows.iGridLib;
 

@@ -6,7 +6,6 @@ using System.Drawing.Design;
 using System.Drawing.Drawing2D;
 using System.Windows.Forms;
 using System.Windows.Forms.Design;
-using EvteRio.Windows.iGridLib.Design;
 using Message = System.Windows.Forms.Message;
 using System.Linq;
 

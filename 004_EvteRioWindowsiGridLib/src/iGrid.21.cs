@@ -694,7 +694,7 @@ namespace EvteRio.Windows.iGridLib
                 else
                 {
                     // skip merged but not selectable cell as well
-                    if (GetCellKindAsMerged(rowIndex, colOrder) == iGCellKindAsMerged.MergedRoot)
+                    if (GetCellKindAsMerged(rowIndex, fColIdxFromOrd[colOrder]) == iGCellKindAsMerged.MergedRoot)
                     {
                         iGCellData rootCellData = GetCellDataInternal(rowIndex, fColIdxFromOrd[colOrder]);
                         // Example: a root spanning 3 columns at order 4 moves colOrder to 6, so
@@ -833,7 +833,7 @@ namespace EvteRio.Windows.iGridLib
                         else
                         {
                             // skip merged but not selectable row as well
-                            if (GetCellKindAsMerged(rowIndex, colOrder) == iGCellKindAsMerged.MergedRoot)
+                            if (GetCellKindAsMerged(rowIndex, fColIdxFromOrd[colOrder]) == iGCellKindAsMerged.MergedRoot)
                             {
                                 iGCellData rootCellData = GetCellDataInternal(rowIndex, fColIdxFromOrd[colOrder]);
                                 // Example: a root spanning 4 rows at row 10 moves rowIndex to 13,

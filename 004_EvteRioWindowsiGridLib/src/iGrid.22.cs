@@ -297,7 +297,7 @@ namespace EvteRio.Windows.iGridLib
             else if (select)
             {
               bool canSelect;
-              if (cellKind == iGCellKindAsMerged.NonMerged)
+              if (cellKind == iGCellKindAsMerged.Normal)
                 canSelect = CanSelectCell(rowIdxRoot, colOrderRoot, true);
               else
               {

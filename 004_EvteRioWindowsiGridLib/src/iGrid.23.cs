@@ -2,7 +2,6 @@ using System;
 using System.Drawing;
 using System.Drawing.Imaging;
 using System.Windows.Forms;
-using System.Text.Encodings.Web;
 using System.ComponentModel;
 using System.ComponentModel.Design;
 using System.ComponentModel.Design.Serialization;
@@ -10,8 +9,6 @@ using System.Collections.Generic;
 using System.Diagnostics.CodeAnalysis;
 using System.Drawing.Design;
 using System.Linq;
-using System.Text.Json;
-using EvteRio.Windows.iGridLib.Editors;
 using Microsoft.Win32;
 
 namespace EvteRio.Windows.iGridLib {

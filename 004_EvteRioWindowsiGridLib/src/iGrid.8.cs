@@ -5,16 +5,10 @@ namespace EvteRio.Windows.iGridLib
 	using System.Drawing.Design;
 	using System.Windows.Forms;
 	using System.ComponentModel;
-	using EvteRio.Windows.iGridLib.Properties;
 
 	/// <summary>
 	/// Represents the iGrid grid control. Allows you to display and edit tabular data.
 	/// </summary>
-	[ToolboxBitmap(typeof(iGrid), "Resources.Toolbox.iGrid.bmp")]
-	[Description("Represents the iGrid grid control. Allows you to display and edit " + 
-		"tabular data.")]
-	[Designer("EvteRio.Windows.iGridLib.Design.iGDesigner, EvteRio.Windows.iGridLib.Design.14.0.0.net10, Version=14.0.0.0")]
-	[DesignerSerializer("EvteRio.Windows.iGridLib.Design.iGSerializer, EvteRio.Windows.iGridLib.Design.14.0.0.net10, Version=14.0.0.0", "System.ComponentModel.Design.Serialization.CodeDomSerializer, System.Design")]
 	public partial class iGrid : Control, ISupportInitialize, ICustomTypeDescriptor
 	{
 	#region Add
