@@ -16,11 +16,6 @@ using Microsoft.Win32;
 
 namespace EvteRio.Windows.iGridLib
 {
-    [Designer("EvteRio.Windows.iGridLib.Design.iGDesigner, EvteRio.Windows.iGridLib.Design.14.0.0.net10, Version=14.0.0.0")]
-    [DesignerSerializer("EvteRio.Windows.iGridLib.Design.iGSerializer, EvteRio.Windows.iGridLib.Design.14.0.0.net10, Version=14.0.0.0",
-                        "System.ComponentModel.Design.Serialization.CodeDomSerializer, System.Design")]
-    [ToolboxBitmap(typeof(EvteRio.Windows.iGridLib.iGrid), "Resources.Toolbox.iGrid.bmp")]
-    [Description("Represents the iGrid grid control. Allows you to display and edit tabular data.")]
     public partial class iGrid : Control, ISupportInitialize, ICustomTypeDescriptor
     {
         /// <summary>
