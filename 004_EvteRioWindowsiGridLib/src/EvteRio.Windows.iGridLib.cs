@@ -793,7 +793,7 @@ namespace EvteRio.Windows.iGridLib
 
         protected virtual void OnColOrderChanged(iGColOrderChangedEventArgs e)
         {
-            EventHandler<iGColOrderChangedEventArgs> handler = ColOrderChanged;
+            iGColOrderChangedEventHandler handler = ColOrderChanged;
             if (handler != null)
             {
                 handler(this, e);

@@ -908,17 +908,17 @@ public partial class iGrid : Control, ISupportInitialize, ICustomTypeDescriptor
                 }
                 else
                 {
-                    stringFormat.Trimming = colStyle.TextTrimming;
+                    stringFormat.Trimming = (StringTrimming)colStyle.TextTrimming;
                 }
             }
             else
             {
-                stringFormat.Trimming = rowStyle.TextTrimming;
+                stringFormat.Trimming = (StringTrimming)rowStyle.TextTrimming;
             }
         }
         else
         {
-            stringFormat.Trimming = cellStyle.TextTrimming;
+            stringFormat.Trimming = (StringTrimming)cellStyle.TextTrimming;
         }
 
         // Dynamic handlers receive the format by ref and may replace it. Body rows with index -1

@@ -293,7 +293,7 @@ public partial class iGrid : Control, ISupportInitialize, ICustomTypeDescriptor
 				{
 					iGRowData rowData = GetRowDataInternal(iRow);
 					// Only normal rows that IsRowDisplayable accepts take part.
-					if (rowData.Type == iGRowDataType.Normal && IsRowDisplayable(rowData.Visible, rowData.VisibleFiltered))
+					if (rowData.Type == iGRowType.Normal && IsRowDisplayable(rowData.Visible, rowData.VisibleFiltered))
 						for (int j = 0; j < fFooterRowCount; ++j)
 						{
 							decimal d = 0m;

@@ -47,9 +47,9 @@ namespace EvteRio.Windows.iGridLib {
                 // The scroll step is stored in the selection data rather than applied here. The
                 // auto-scroll timer reads it on every tick, so later moves can change the
                 // direction without restarting the timer.
-                iGSelArrowScroll arrowScroll = GetAutoScrollMoveDirection(x, y, selAreaBounds, GetAutoScrollDirections(),
+                iGAutoScrollMoveDirection arrowScroll = GetAutoScrollMoveDirection(x, y, selAreaBounds, GetAutoScrollDirections(),
                   out mdt.AutoScrollDX, out mdt.AutoScrollDY);
-                if (arrowScroll != iGSelArrowScroll.None) {
+                if (arrowScroll != iGAutoScrollMoveDirection.None) {
                     // Only one timer is started per drag. Further moves outside the area only
                     // update the step.
                     if (fAutoScrollTimer == null)

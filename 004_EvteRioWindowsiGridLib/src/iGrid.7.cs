@@ -87,7 +87,7 @@ namespace EvteRio.Windows.iGridLib
                                 // In a directly sized column a group row only matters when it
                                 // shows a group summary. It is then measured like an ordinary cell
                                 // and adds to widthG.
-                                if (col.GroupSummaryType == iGGroupSummaryType.None)
+                                if (col.GroupSummaryType == iGSummaryType.None)
                                     continue;
                                 else
                                     isGroupRow = false;

@@ -284,7 +284,7 @@ namespace EvteRio.Windows.iGridLib
 			bool needGroup = false;
 			if(this.fGroupObject != null && this.fLastGroupObject != null)
 				for(int i = colIndex + count - 1; i >= colIndex; i--)
-					if(this.fLastGroupObject.fParams[i].SortOrder != SortOrder.None)
+					if(this.fLastGroupObject.fParams[i].SortOrder != iGSortOrder.None)
 					{
 						needGroup = true;
 						break;
@@ -447,7 +447,7 @@ namespace EvteRio.Windows.iGridLib
 					// indent from the visible width. This must be read before fLastGroupObject
 					// drops those columns.
 					for(int i = colIndex + count - 1; i >= colIndex; i--)
-						if(this.fLastGroupObject.fParams[i].SortOrder != SortOrder.None)
+						if(this.fLastGroupObject.fParams[i].SortOrder != iGSortOrder.None)
 							this.fVisibleColsWidth -= this.fLevelIndent;
 					this.fLastGroupObject.OnGridRemoveColRange(colIndex, count);
 				}

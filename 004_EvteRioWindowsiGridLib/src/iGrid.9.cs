@@ -98,7 +98,7 @@ namespace EvteRio.Windows.iGridLib
           // Summary display starts at the first visible column that has a summary type. Every
           // visible column from there on counts toward the total width, and the earlier ones make
           // up the group title area.
-          if (cd.GroupSummaryType != iGGroupSummaryType.None && !fDisplayCellValuesInGroups)
+          if (cd.GroupSummaryType != iGSummaryType.None && !fDisplayCellValuesInGroups)
           {
             fDisplayCellValuesInGroups = true;
             fDisplayCellValuesInGroupsFirstColOrder = col;
