@@ -821,9 +821,10 @@ namespace EvteRio.Windows.iGridLib
                         imgListParams.rgbFg = -1; // CLR_NONE
                         imgListParams.fStyle = 1; // ILD_TRANSPARENT
 
+                        bool drawn = false;
                         try
                         {
-                            iGNativeMethods.ImageList_DrawIndirect(ref imgListParams);
+                            drawn = iGNativeMethods.ImageList_DrawIndirect(ref imgListParams);
                         }
                         finally
                         {
@@ -831,6 +832,10 @@ namespace EvteRio.Windows.iGridLib
                             // further calls on the Graphics fail.
                             g.ReleaseHdc(hDC);
                         }
+                        // Without a native image list (Mono) the image is drawn through GDI+, cropped the same way.
+                        if (!drawn)
+                            g.DrawImage(imageList.Images[imageIndex], new Rectangle(imgListParams.x, imgListParams.y, imgListParams.cx, imgListParams.cy),
+                                imgListParams.xBitmap, imgListParams.yBitmap, imgListParams.cx, imgListParams.cy, GraphicsUnit.Pixel);
 
                     }
                 }

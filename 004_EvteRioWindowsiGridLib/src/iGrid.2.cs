@@ -158,7 +158,7 @@ namespace EvteRio.Windows.iGridLib
             bool rowTextFlag = (colDisp == iGColDisposition.RowText);
             bool aboveRowTextFlag = (colDisp == iGColDisposition.AboveRowText);
             int colLineWidth = GetColVGridLineWidth(colOrder, isGroupRow, rowTextFlag);
-            int rowLineWidth = GetCellHGridLineWidth(rowIndex, isGroupRow, aboveRowTextFlag);
+            int rowLineWidth = GetCellHGridLineWidth(rowIndex, isGroupRow, aboveRowTextFlag, null, null);
             if (rightToLeft)
             {
                 x += colLineWidth;

@@ -43,7 +43,7 @@ public partial class iGrid
             if (fLastGroupObject != null && !fCurCell.IsEmpty && fLastGroupObject.fParams[fCurCell.ColIndex].SortOrder != iGSortOrder.None)
             {
                 if (!fRowMode || fRowModeHasCurCell) {
-                    SetCurCellNoEvents(iGCellNavigator.Empty, doFocus: true, doScroll: true, doSelectColumn: true, ref selectionChanged);
+                    SetCurCellNoEvents(iGCellNavigator.Empty, true, true, true, ref selectionChanged);
                 }
             }
             // When groups start collapsed, the current data row is hidden, so the current cell
@@ -52,7 +52,7 @@ public partial class iGrid
             {
                 int autoGroupRowIndex = FindTopLevelAutoGrouRow(fCurCell.RowIndex);
                 if (autoGroupRowIndex >= 0) {
-                    SetCurCellNoEvents(new iGCellNavigator(autoGroupRowIndex, 0), doFocus: true, doScroll: true, doSelectColumn: true, ref selectionChanged);
+                    SetCurCellNoEvents(new iGCellNavigator(autoGroupRowIndex, 0), true, true, true, ref selectionChanged);
                 }
             }
             if (selectionChanged) {
@@ -64,7 +64,7 @@ public partial class iGrid
         }
         finally
         {
-            EndUpdate(doSetUpdateRect: false);
+            EndUpdate(false);
         }
     }
 
@@ -82,7 +82,7 @@ public partial class iGrid
                 i--;
                 continue;
             }
-            SetRowVisibleParentExpandedInternal(i, visible: true, includeRowData: true);
+            SetRowVisibleParentExpandedInternal(i, true, true);
             SetRowLevelAndExpandedInternal(i, 0, expanded: true);
         }
     }
@@ -159,7 +159,7 @@ public partial class iGrid
             // This runs for every data row, displayable or not. Data rows are put at level
             // levelCount, below all group levels, and are hidden when groups start collapsed.
             if (!fDefaultAutoGroupRowExpanded) {
-                SetRowVisibleParentExpandedInternal(rowIndex, visible: false, includeRowData: true);
+                SetRowVisibleParentExpandedInternal(rowIndex, false, true);
             }
             SetRowLevelAndExpandedInternal(rowIndex, levelCount, fDefaultAutoGroupRowExpanded);
             mapIndex--;
@@ -177,7 +177,7 @@ public partial class iGrid
     /// </summary>
     private void InsertAutoGroupRows(int rowBefore, int oldRowIndex, int groupIndex, iGSortData[] groupData, iGRowPattern rowPattern)
     {
-        AddRowRange(rowBefore, groupData.Length - groupIndex, rowPattern.fRowData, invalidateGrid: false);
+        AddRowRange(rowBefore, groupData.Length - groupIndex, rowPattern.fRowData, false);
         int dataRowIndex = rowBefore + groupData.Length - groupIndex;
         iGRowNavigator dataRowNav = fRowsMap[dataRowIndex];
         iGPage dataPage = fPages[dataRowNav.PageIndex];
@@ -198,7 +198,7 @@ public partial class iGrid
             // Level 0 rows stay visible even when groups start collapsed. Deeper group rows are
             // hidden, because their parent starts out collapsed.
             if (!fDefaultAutoGroupRowExpanded && level > 0) {
-                SetRowVisibleParentExpandedInternal(rowIndex, visible: false, includeRowData: true);
+                SetRowVisibleParentExpandedInternal(rowIndex, false, true);
             }
             iGCellStyle rowCellStyle;
             // Levels beyond the configured style array reuse its last entry. The array must hold

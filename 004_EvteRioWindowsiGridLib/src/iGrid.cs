@@ -1128,13 +1128,13 @@ namespace EvteRio.Windows.iGridLib
             {
                 case iGGridSection.Header:
                     hostRect = GetColHdrImageAndTextAreaBounds(rowIndex, colIndex,
-                                                               onlyTextArea: false, colHdrInGroupBox);
+                                                               excludeImageArea: false, colHdrInGroupBox);
                     break;
                 case iGGridSection.Cells:
-                    hostRect = GetCellImageAndTextAreaBounds(rowIndex, colIndex, onlyTextArea: false);
+                    hostRect = GetCellImageAndTextAreaBounds(rowIndex, colIndex, excludeImageArea: false);
                     break;
                 case iGGridSection.Footer:
-                    hostRect = GetFooterCellImageAndTextAreaBounds(rowIndex, colIndex, onlyTextArea: false);
+                    hostRect = GetFooterCellImageAndTextAreaBounds(rowIndex, colIndex, excludeImageArea: false);
                     break;
             }
 
@@ -1155,7 +1155,7 @@ namespace EvteRio.Windows.iGridLib
 
         internal Rectangle GetCellTextAreaBounds(int rowIndex, int colIndex)
         {
-            return GetCellImageAndTextAreaBounds(rowIndex, colIndex, onlyTextArea: true);
+            return GetCellImageAndTextAreaBounds(rowIndex, colIndex, excludeImageArea: true);
         }
     }
 }

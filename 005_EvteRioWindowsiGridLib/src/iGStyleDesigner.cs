@@ -70,6 +70,12 @@ namespace EvteRio.Windows.iGridLib
 		private bool AllowNull;
 
 		#endregion
+
+		internal iGCellStyleConverterBase(Type styleType, bool allowNull): base(styleType)
+		{
+			StyleType = styleType;
+			AllowNull = allowNull;
+		}
 		
 		#region Public Methods
 
