@@ -532,7 +532,7 @@ namespace EvteRio.Windows.iGridLib {
                     GetPropFromStyles_SingleClickEdit(cellData.Style, rData.CellStyle, colStyle),   
                     true, treeButton, rData.Expanded || forceTreeButtonExpanded, treeButtonFullSize, 
                     treeButtonAreaWidth, treeBranchState, customTreeLinesPen, drawComboButton, drawEllipsisButton, 
-                    plainElemControls, foreColor, backColor, cellFont, null, iGSortOrder.None, -1, false, false, false, isGroupRow);
+                    plainElemControls, backColor, foreColor, cellFont, null, iGSortOrder.None, -1, false, false, false, isGroupRow);
             } finally {
                 fAdjustDrawingForPrinter = false;
             }
