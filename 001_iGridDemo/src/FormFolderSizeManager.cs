@@ -19,7 +19,7 @@ namespace iGridDemo
 			InitializeComponent();
 		}
 
-		SizeFormatProvider fSizeFormatProvider= new SizeFormatProvider();
+		MessageSizeFormatProvider fSizeFormatProvider= new MessageSizeFormatProvider();
 
 		StringFormat fPercentageBarStringFormat= new StringFormat();
 

@@ -79,14 +79,14 @@ namespace iGridDemo
       // fCellStyleSampleGroup
       // 
       this.fCellStyleSampleGroup.ContentIndent = new EvteRio.Windows.iGridLib.iGIndent(-1, 3, -1, 3);
-      this.fCellStyleSampleGroup.CustomDrawFlags = EvteRio.Windows.iGridLib.iGCustomDrawFlags.Foreground;
+      this.fCellStyleSampleGroup.CustomDrawFlags = EvteRio.Windows.iGridLib.iGCustomDrawFlags.Background;
       this.fCellStyleSampleGroup.Font = new System.Drawing.Font("Tahoma", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
       this.fCellStyleSampleGroup.ForeColor = System.Drawing.Color.Black;
       // 
       // fCellStyleSample
       // 
       this.fCellStyleSample.ContentIndent = new EvteRio.Windows.iGridLib.iGIndent(-1, 3, -1, 1);
-      this.fCellStyleSample.CustomDrawFlags = EvteRio.Windows.iGridLib.iGCustomDrawFlags.Foreground;
+      this.fCellStyleSample.CustomDrawFlags = EvteRio.Windows.iGridLib.iGCustomDrawFlags.Background;
       this.fCellStyleSample.Font = new System.Drawing.Font("Tahoma", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
       this.fCellStyleSample.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(0)))), ((int)(((byte)(90)))), ((int)(((byte)(158)))));
       // 

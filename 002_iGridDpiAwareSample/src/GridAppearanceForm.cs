@@ -46,6 +46,9 @@ namespace iGridDpiAwareSample
             if (!Application.RenderWithVisualStyles)
             {
                 errorProvider1.SetError(checkBoxUseVisualStyles, "Visual styles are not available.");
+                // Cleared so the grid takes the style of the radio buttons, which act only while
+                // this box is off.
+                checkBoxUseVisualStyles.Checked = false;
                 checkBoxUseVisualStyles.Enabled = false;
             }
             UpdateElemControlSizeTitleInfo();

@@ -146,7 +146,7 @@ namespace iGridDpiAwareSample
 			iGrid1.VScrollBar.WidthOverride = iGrid1.VScrollBar.Width;
 
 			iGrid1.GroupBox.Visible = true;
-			iGrid1.GroupBox.Layout = iGGroupBoxLayout.Hidden;
+			iGrid1.GroupBox.Layout = iGGroupBoxLayout.Row;
 			iGrid1.GroupBox.ConnectorLines = false;
 			iGrid1.RowHeader.Visible = true;
 

@@ -33,7 +33,7 @@ namespace EvteRio.Windows.iGridLib
 
 			fLabelProduct = new Label();
 			fLabelProduct.AutoSize = true;
-			fLabelProduct.Font = new Font(SystemFonts.MessageBoxFont, FontStyle.Bold);
+			fLabelProduct.Font = new Font(Font, FontStyle.Bold);
 			fLabelProduct.Location = new Point(12, 12);
 			fLabelProduct.Text = product;
 

@@ -209,11 +209,24 @@ namespace EvteRio.Windows.iGridLib
         }
 
         /// <summary>
-        /// Grid line and selection colors; only the dark mode uses the dark values.
+        /// Grid line and selection colors; only the dark mode uses the dark values. The header
+        /// and row header areas are painted in the control color, so their grid lines are one step
+        /// darker than those of the cells to stay visible on it.
         /// </summary>
         public virtual Color GetThemeColor(iGThemeArea area, iGThemeToken token, iGColorMode colorMode)
         {
-            return iGDefaultColors.GetCommonThemeColor(token, IsDark(colorMode) ? iGColorMode.Dark : iGColorMode.Light);
+            iGColorMode mode = IsDark(colorMode) ? iGColorMode.Dark : iGColorMode.Light;
+            if (area == iGThemeArea.Header || area == iGThemeArea.RowHeader)
+            {
+                switch (token)
+                {
+                    case iGThemeToken.RegularGridLine:
+                        return IsDark(colorMode) ? iGDefaultColors.GetCommonThemeColor(iGThemeToken.StrongGridLine, mode) : fDarkColor;
+                    case iGThemeToken.StrongGridLine:
+                        return IsDark(colorMode) ? cDarkEdgeLightColor : fDarkDarkColor;
+                }
+            }
+            return iGDefaultColors.GetCommonThemeColor(token, mode);
         }
 
         #region Buttons

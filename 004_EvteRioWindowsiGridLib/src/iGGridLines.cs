@@ -29,11 +29,16 @@ namespace EvteRio.Windows.iGridLib
 			set { fGrid.GridLinesModeInternal = value; }
 		}
 
+		/// <summary>
+		/// The grid lines drawn beyond the last row and column. Callers set it with
+		/// iGGridLinesMode values (Horizontal/ExtendHorizontal, Vertical/ExtendVertical), whose
+		/// flags are those of iGExtendGridLinesMode.
+		/// </summary>
 		[Description(iGPropGridDescriptions.cGridLinesExtendMode)]
-		public iGExtendGridLinesMode ExtendMode
+		public iGGridLinesMode ExtendMode
 		{
-			get { return fGrid.ExtendGridLinesModeInternal; }
-			set { fGrid.ExtendGridLinesModeInternal = value; }
+			get { return (iGGridLinesMode)fGrid.ExtendGridLinesModeInternal; }
+			set { fGrid.ExtendGridLinesModeInternal = (iGExtendGridLinesMode)value; }
 		}
 
 		[Description(iGPropGridDescriptions.cGridLinesZOrder)]

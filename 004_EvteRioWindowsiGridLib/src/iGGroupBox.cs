@@ -53,7 +53,7 @@ namespace EvteRio.Windows.iGridLib
 		}
 
 		[Description(iGPropGridDescriptions.cGroupBoxColHdrXButtons)]
-		[DefaultValue(false)]
+		[DefaultValue(true)]
 		public bool ColHdrXButtons
 		{
 			get { return fGrid.GroupBoxColHdrXButtonsInternal; }

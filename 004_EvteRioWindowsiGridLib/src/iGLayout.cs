@@ -48,9 +48,11 @@ namespace EvteRio.Windows.iGridLib
 			set { fFlags = value; }
 		}
 
+		// All the bits of the flag must be set: Cols is three flags, and any one of them alone
+		// must not save the other two.
 		private bool Has(iGLayoutFlags flag)
 		{
-			return (fFlags & flag) != 0;
+			return (fFlags & flag) == flag;
 		}
 
 		// Cols stands for all the column settings, Rows for the arrangement of the rows.

@@ -33,7 +33,9 @@ namespace EvteRio.Windows.iGridLib
 			fRowData.VisibleParentExpanded = true;
 			fRowData.VisibleFiltered = true;
 			fRowData.Expanded = true;
-			fRowData.TreeButton = iGTreeButtonState.Hidden;
+			// A plain row has no tree button area (and so no tree lines); rows of a tree are given
+			// Visible or Hidden (area kept, no button) by the program or by FillWithData.
+			fRowData.TreeButton = iGTreeButtonState.Absent;
 			fRowData.Type = iGRowType.Normal;
 			fRowData.Sortable = true;
 			fRowData.Selectable = true;
@@ -100,7 +102,7 @@ namespace EvteRio.Windows.iGridLib
 
 		[Category("Appearance")]
 		[Description(iGPropGridDescriptions.cRowPatternTreeButton)]
-		[DefaultValue(iGTreeButtonState.Hidden)]
+		[DefaultValue(iGTreeButtonState.Absent)]
 		public iGTreeButtonState TreeButton
 		{
 			get { return fRowData.TreeButton; }

@@ -1222,6 +1222,9 @@ namespace EvteRio.Windows.iGridLib
         /// <param name="endColIndex">col index of range end cell</param>
         public void SelectCellRange(int startRowIndex, int startColIndex, int endRowIndex, int endColIndex)
         {
+            // Public column indexes are one less than the internal ones (as in SetCurCell).
+            startColIndex++;
+            endColIndex++;
             CheckCellIndexes(startRowIndex, startColIndex);
             CheckCellIndexes(endRowIndex, endColIndex);
             // Cell ranges need cell mode. In row mode use SelectRowRange.

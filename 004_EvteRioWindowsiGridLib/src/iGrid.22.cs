@@ -33,6 +33,9 @@ namespace EvteRio.Windows.iGridLib
     /// <param name="endColIndex">The index of the ending column.</param>
     public void DeselectCellRange(int startRowIndex, int startColIndex, int endRowIndex, int endColIndex)
     {
+      // Public column indexes are one less than the internal ones (as in SetCurCell).
+      startColIndex++;
+      endColIndex++;
       CheckCellIndexes(startRowIndex, startColIndex);
       CheckCellIndexes(endRowIndex, endColIndex);
       
@@ -844,8 +847,12 @@ namespace EvteRio.Windows.iGridLib
     /// </summary>
     protected override void OnLostFocus(EventArgs e)
     {
-      InvalidateSelected();
-      InvalidateCurrentCellOrRowIfNecessary();
+      // Dispose destroys the handle (which takes the focus away) after the parts are released.
+      if (!fDisposed)
+      {
+        InvalidateSelected();
+        InvalidateCurrentCellOrRowIfNecessary();
+      }
       // The Shift anchor is dropped on focus loss, so a later Shift move starts a new range.
       fBeginSelectWithShiftCell = iGCellNavigator.Empty;
       base.OnLostFocus(e);

@@ -150,11 +150,12 @@ namespace EvteRio.Windows.iGridLib
                             int cellWidth = GetUniCellContentsWithIndentsWidth(iGGridSection.Cells, graphics, normalFont, height,
                                 cell.Value, cell.AuxValue, cell.ImageIndex, i, colIndex, cell.Style, row.CellStyle, colStyle, null, -1, false, true);
 
-                            // The tree button area is added only if the row shows a button. The
-                            // grouping indent delta is always removed.
+                            // The tree button area is added where the cell draws it (a visible or
+                            // hidden button, not an absent one). The grouping indent delta is
+                            // always removed.
                             if (isGroupRow || containsTreeCol)
                             {
-                                if (row.TreeButton != iGTreeButtonState.Hidden)
+                                if (row.TreeButton != iGTreeButtonState.Absent)
                                     cellWidth += treeButtonAreaWidth;
                                 cellWidth -= GetCellWidthGroupingDelta(true, i, row.Level, groupObjectColCount);
                             }

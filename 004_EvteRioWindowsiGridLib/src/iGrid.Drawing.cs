@@ -444,7 +444,8 @@ namespace EvteRio.Windows.iGridLib
         /// </summary>
         /// <param name="data">The list to fill; it is cleared first.</param>
         /// <param name="rowIndex">The row.</param>
-        /// <param name="firstRow">True for the first painted row, whose ancestors may be scrolled out.</param>
+        /// <param name="firstRow">True for the first painted row, whose ancestors may be scrolled out;
+        /// the states are worked out from the rows that follow, so that row needs nothing more.</param>
         /// <param name="rowLevel">The level to use for the row, or null for its own level.</param>
         private void FillTreeBranchData(List<iGTreeBranchState> data, int rowIndex, bool firstRow, int? rowLevel)
         {
@@ -489,9 +490,10 @@ namespace EvteRio.Windows.iGridLib
         #region Sort info
 
         /// <summary>
-        /// Measures the sort info of a column header: the sort icon and, when several columns are
-        /// sorted, the sort order number. Nothing is shown for an unsorted column or when the
-        /// header style hides the sort info (unless forced, as in the group box).
+        /// Measures the sort info of a column header: the sort icon and, for a positive sort index
+        /// (several columns show sort info), the sort order number. Nothing is shown for an
+        /// unsorted column (sort index -1) or when the header style hides the sort info (unless
+        /// forced, as in the group box).
         /// </summary>
         private SortInfoParams GetSortInfoParams(Graphics g, int sortIndex, IiGControlPaint headerControlPaint, Font font,
             iGColHdrStyle cellStyle, iGColHdrStyle colStyle, bool forceDrawSortInfo, bool plainSortInfo)
@@ -519,9 +521,11 @@ namespace EvteRio.Windows.iGridLib
 
             string text = null;
             Size textSize = Size.Empty;
-            if (!forceDrawSortInfo && font != null && GetSortedNotGroupedColCount() > 1)
+            // A positive sort index is the sort order number shown when several columns show
+            // sort info; 0 shows the icon alone.
+            if (sortIndex > 0 && font != null)
             {
-                text = (sortIndex + 1).ToString();
+                text = sortIndex.ToString();
                 SizeF measured = g.MeasureString(text, font);
                 textSize = Size.Ceiling(measured);
             }

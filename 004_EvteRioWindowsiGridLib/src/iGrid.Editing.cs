@@ -233,8 +233,8 @@ namespace EvteRio.Windows.iGridLib
 
 		/// <summary>
 		/// The check state a check cell shows for its value: a CheckState as it is, a bool, a
-		/// number (0 is unchecked) or a text "True"/"False"; no value is indeterminate in a
-		/// three-state cell; anything else is unchecked.
+		/// number (0 is unchecked, 2 is indeterminate in a three-state cell) or a text
+		/// "True"/"False"; no value is indeterminate in a three-state cell; anything else is unchecked.
 		/// </summary>
 		internal CheckState GetCheckStateFromObjectValue(object value, iGCellDrawTypeFlags cellTypeFlags)
 		{
@@ -256,7 +256,13 @@ namespace EvteRio.Windows.iGridLib
 			{
 				try
 				{
-					return Convert.ToDouble(value, CultureInfo.InvariantCulture) == 0 ? CheckState.Unchecked : CheckState.Checked;
+					double number = Convert.ToDouble(value, CultureInfo.InvariantCulture);
+					if (number == 0)
+						return CheckState.Unchecked;
+					// a three-state cell reads a number as a CheckState: 2 is indeterminate
+					if (number == (int)CheckState.Indeterminate && (cellTypeFlags & iGCellDrawTypeFlags.ThreeState) != 0)
+						return CheckState.Indeterminate;
+					return CheckState.Checked;
 				}
 				catch (FormatException)
 				{
@@ -448,7 +454,7 @@ namespace EvteRio.Windows.iGridLib
 			object newValue;
 			if (valueType == typeof(CheckState))
 				newValue = state;
-			else if (state == CheckState.Indeterminate)
+			else if (state == CheckState.Indeterminate && (valueType == null || valueType == typeof(bool) || valueType == typeof(string)))
 				newValue = null;
 			else if (valueType == null || valueType == typeof(bool))
 				newValue = state == CheckState.Checked;
@@ -458,7 +464,7 @@ namespace EvteRio.Windows.iGridLib
 			{
 				try
 				{
-					newValue = Convert.ChangeType(state == CheckState.Checked ? 1 : 0, valueType, CultureInfo.InvariantCulture);
+					newValue = Convert.ChangeType((int)state, valueType, CultureInfo.InvariantCulture);
 				}
 				catch (Exception)
 				{

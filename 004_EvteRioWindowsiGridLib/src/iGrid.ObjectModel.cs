@@ -20,7 +20,7 @@ namespace EvteRio.Windows.iGridLib
 
 		// Group box settings read by the group box drawing.
 		internal bool fGroupBoxConnectorLines = true;
-		internal bool fGroupBoxColHdrXButtons;
+		internal bool fGroupBoxColHdrXButtons = true;
 
 		#endregion
 
