@@ -34,12 +34,10 @@ namespace EvteRio.Windows.iGridLib
 
         /// <summary>
         /// Changes the key of the item from oldKey to newKey. A key that another item already has
-        /// is rejected.
+        /// is rejected. itemCount is the number of items, the changed one included.
         /// </summary>
         internal void SetItemKey(int itemIndex, string newKey, string oldKey, int itemCount)
         {
-            if (itemIndex < 0 || itemIndex >= itemCount)
-                throw new ArgumentOutOfRangeException("itemIndex");
             if (newKey == oldKey)
                 return;
             if (iGKeyManager.IsKeySpecified(newKey))

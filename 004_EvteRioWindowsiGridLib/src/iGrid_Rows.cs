@@ -238,7 +238,7 @@ namespace EvteRio.Windows.iGridLib
 
             if (iGKeyManager.IsKeySpecified(rowData.Key))
             {
-                fRowKeys.SetItemKey(newRowIndex, rowData.Key, null, fRowCount);
+                fRowKeys.SetItemKey(rowBefore, rowData.Key, null, fRowCount);
             }
 
             bool rowVisible = IsRowVisibleInternal(rowData.Visible, rowData.VisibleParentExpanded, rowData.VisibleFiltered);
