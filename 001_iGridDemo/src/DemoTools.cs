@@ -384,9 +384,9 @@ namespace iGridDemo
 			if (fPrintManager == null)
 			{
 				fPrintManager = new iGPrintManager();
-				fPrintManager.PrintingStyle = iGPrintingStyle.Grid;
+				fPrintManager.PrintingStyle = iGPrintingStyle.ScreenView;
 				fPrintManager.OutlineColor = SystemColors.ControlDark;
-				fPrintManager.PrintGroupBox = iGPrintGroupBox.Outline;
+				fPrintManager.PrintGroupBox = iGPrintGroupBox.OnFirstPage;
 				fPrintManager.ForceExpandGroups = true;
 				fPrintManager.FilterRow += new iGFilterRowEventHandler(fPrintManager_FilterRow);
 
@@ -405,11 +405,11 @@ namespace iGridDemo
 			// The grid Tag selects print options: this value fits all columns to one page width.
 			if (grid.Tag as string == "PRINT_ONE_PAGE_WIDTH")
 			{
-				fPrintManager.FitColsOnPage = iGFitColsOnPage.OnePageWidth;
+				fPrintManager.FitColsOnPage = iGFitColsOnPage.ResizeCols;
 			}
 			else
 			{
-				fPrintManager.FitColsOnPage = iGFitColsOnPage.Disabled;
+				fPrintManager.FitColsOnPage = iGFitColsOnPage.None;
 			}
 
 			try
@@ -858,11 +858,11 @@ namespace iGridDemo
 		#region private fields
 
 		private static Font fFont = new Font("Tahoma", 9.75F);
-		private const string cDemoToolsDataFile = @"Data\DemoTools.xml";
-		private const string cMyCustomersSchemeFile = @"Data\MyCustomersScheme.xml";
-		private const string cMyCustomersDataFile = @"Data\MyCustomers.xml";
-		public const string cMyCustomersLayoutFile = @"Data\MyCustomersLayout.xml";
-		private const string cCompaniesDataFile = @"Data\CompaniesSampleData.xml";
+		private const string cDemoToolsDataFile = @"Data/DemoTools.xml";
+		private const string cMyCustomersSchemeFile = @"Data/MyCustomersScheme.xml";
+		private const string cMyCustomersDataFile = @"Data/MyCustomers.xml";
+		public const string cMyCustomersLayoutFile = @"Data/MyCustomersLayout.xml";
+		private const string cCompaniesDataFile = @"Data/CompaniesSampleData.xml";
 		private const string cRootNodeName = "DemoTools";
 		private const string cTipsNodeName = "Tips";
 		private const string cTipNodeName = "Tip";

@@ -22,7 +22,7 @@ namespace iGridDemo
 			/// </summary>
 			public string Format(string format, object arg, IFormatProvider formatProvider)
 			{
-                return System.ComponentModel.TypeDescriptor.GetConverter(typeof(Font)).ConvertTo(arg, typeof(string)) as string;
+                return System.ComponentModel.TypeDescriptor.GetConverter(typeof(Font)).ConvertTo(null, System.Globalization.CultureInfo.CurrentCulture, arg, typeof(string)) as string;
 			}
 		}
 

@@ -1413,7 +1413,7 @@ namespace iGridDemo
             {
                 // The path is relative to the working directory. Any write failure is swallowed,
                 // so closing is never blocked.
-                using (StreamWriter sw = new StreamWriter(@"Data\MyCustomersLayout.xml", false))
+                using (StreamWriter sw = new StreamWriter(DemoTools.cMyCustomersLayoutFile, false))
                 {
                     sw.Write(fGrid.LayoutObject.Text);
                 }
@@ -1428,9 +1428,9 @@ namespace iGridDemo
         {
             // A true result tells the caller a layout was applied, so the default auto-widths are
             // skipped.
-            if (File.Exists(@"Data\MyCustomersLayout.xml"))
+            if (File.Exists(DemoTools.cMyCustomersLayoutFile))
             {
-                using (StreamReader sr = new StreamReader(@"Data\MyCustomersLayout.xml"))
+                using (StreamReader sr = new StreamReader(DemoTools.cMyCustomersLayoutFile))
                 {
                     fGrid.LayoutObject.Text = sr.ReadToEnd();
                 }

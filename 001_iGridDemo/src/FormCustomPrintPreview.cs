@@ -1015,11 +1015,11 @@ namespace iGridDemo
             this.fPrintManager.PageFooter.MiddleSection.Text = "- Page %[PageNumber] of %[PageCount] -";
             this.fPrintManager.PageHeader.MiddleSection.Font = new System.Drawing.Font("Times New Roman", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
             this.fPrintManager.PageHeader.MiddleSection.Text = "- 10Tec PrintManager Output -";
-            this.fPrintManager.PrintCellControls = ((EvteRio.Windows.iGridLib.Printing.iGPrintCellControls)((((EvteRio.Windows.iGridLib.Printing.iGPrintCellControls.ComboBox | EvteRio.Windows.iGridLib.Printing.iGPrintCellControls.CheckBox) 
-            | EvteRio.Windows.iGridLib.Printing.iGPrintCellControls.Button) 
-            | EvteRio.Windows.iGridLib.Printing.iGPrintCellControls.RadioButton)));
-            this.fPrintManager.PrintGroupBox = EvteRio.Windows.iGridLib.Printing.iGPrintGroupBox.Printing;
-            this.fPrintManager.PrintingOptions = EvteRio.Windows.iGridLib.Printing.iGPrintingOptions.Printing;
+            this.fPrintManager.PrintCellControls = ((EvteRio.Windows.iGridLib.Printing.iGPrintCellControls)((((EvteRio.Windows.iGridLib.Printing.iGPrintCellControls.ComboButton | EvteRio.Windows.iGridLib.Printing.iGPrintCellControls.EllipsisButton) 
+            | EvteRio.Windows.iGridLib.Printing.iGPrintCellControls.TreeButton) 
+            | EvteRio.Windows.iGridLib.Printing.iGPrintCellControls.XButton)));
+            this.fPrintManager.PrintGroupBox = EvteRio.Windows.iGridLib.Printing.iGPrintGroupBox.OnFirstPage;
+            this.fPrintManager.PrintingOptions = EvteRio.Windows.iGridLib.Printing.iGPrintingOptions.All;
             // 
             // fPanelGrid
             // 

@@ -140,9 +140,9 @@ namespace iGridDemo
 		private void AdjustPrintingStyle()
 		{
 			if (fRadioButtonScreen.Checked)
-				fPrintManager.PrintingStyle = iGPrintingStyle.Screen;
+				fPrintManager.PrintingStyle = iGPrintingStyle.ScreenView;
 			else
-				fPrintManager.PrintingStyle = iGPrintingStyle.Plain;
+				fPrintManager.PrintingStyle = iGPrintingStyle.PlainView;
 		}
 
 		private void fButtonCustomPreview_Click(object sender, EventArgs e)
@@ -151,8 +151,8 @@ namespace iGridDemo
 
 			iGPrintManager mgr = new iGPrintManager();
 			// A separate manager, so these settings leave fPrintManager untouched.
-			mgr.PrintCellControls = iGPrintCellControls.EnabledOnly;
-			mgr.PrintingOptions = iGPrintingOptions.LineBorder;
+			mgr.PrintCellControls = iGPrintCellControls.ComboButton | iGPrintCellControls.EllipsisButton;
+			mgr.PrintingOptions = iGPrintingOptions.SystemElemControls;
 			mgr.GridLineColor = Color.Blue;
 			mgr.OutlineColor = Color.Blue;
 			mgr.DocumentHeader.MiddleSection.Text = "iGrid.NET Print Preview Demo";

@@ -487,7 +487,8 @@ namespace EvteRio.Windows.iGridLib.Printing
 
         /// <summary>
         /// Draws the header rows (row 0 at the bottom) over the page's columns; a merged header is
-        /// drawn once across the columns and rows of its span on the page.
+        /// drawn once across the columns and rows of its span on the page. As on screen, column
+        /// headers have no x-buttons (only the group box does).
         /// </summary>
         private void DrawHeader(Graphics g, int firstCol, int colCount, int top, iGPrintingOptions options)
         {
@@ -495,7 +496,6 @@ namespace EvteRio.Windows.iGridLib.Printing
             bool systemStyle = (options & iGPrintingOptions.DrawSystemStyledHeader) != 0;
             bool drawSortInfo = (options & iGPrintingOptions.SystemSortInfo) != 0;
             bool drawComboButton = HasCellControl(iGPrintCellControls.ComboButton);
-            bool drawXButton = HasCellControl(iGPrintCellControls.XButton);
 
             Color lineColor = fManager.GridLineColor;
             using (Pen hPen = fGrid.GetGridLinePenForPrinting(fGrid.Header.HGridLinesStyle, null, iGThemeArea.Header, lineColor))
@@ -556,7 +556,7 @@ namespace EvteRio.Windows.iGridLib.Printing
                         if (contentsWidth > 0 && contentsHeight > 0)
                         {
                             fGrid.DrawColHdrForPrinting(g, r, colIndex, colX, y, contentsWidth, contentsHeight,
-                                fillBackground, systemStyle, drawSortInfo, drawComboButton, drawXButton, false);
+                                fillBackground, systemStyle, drawSortInfo, drawComboButton, false, false);
                         }
                         DrawCellLines(g, colX, y, width, height, hPen, vPen);
                     }

@@ -679,6 +679,9 @@ namespace EvteRio.Windows.iGridLib.Printing
             PageSettings pageSettings = document.DefaultPageSettings;
             Rectangle marginBounds = GetMarginBounds(pageSettings);
             RectangleF printableArea = pageSettings.PrintableArea;
+            // A printer that reports no printable area (Mono reports none) sets no limits.
+            if (printableArea.Width <= 0 || printableArea.Height <= 0)
+                return true;
             // PrintableArea is given for portrait paper.
             if (pageSettings.Landscape)
                 printableArea = new RectangleF(printableArea.Y, printableArea.X, printableArea.Height, printableArea.Width);
@@ -776,10 +779,15 @@ namespace EvteRio.Windows.iGridLib.Printing
         /// </summary>
         private static Rectangle GetMarginBounds(PageSettings pageSettings)
         {
-            Rectangle bounds = pageSettings.Bounds;
+            // The paper size turned for landscape is the page size; Mono's PageSettings.Bounds
+            // gives the margin bounds instead, so it is not used.
+            PaperSize paperSize = pageSettings.PaperSize;
+            bool landscape = pageSettings.Landscape;
+            int width = landscape ? paperSize.Height : paperSize.Width;
+            int height = landscape ? paperSize.Width : paperSize.Height;
             Margins margins = pageSettings.Margins;
             return new Rectangle(margins.Left, margins.Top,
-                bounds.Width - margins.Left - margins.Right, bounds.Height - margins.Top - margins.Bottom);
+                width - margins.Left - margins.Right, height - margins.Top - margins.Bottom);
         }
 
         /// <summary>

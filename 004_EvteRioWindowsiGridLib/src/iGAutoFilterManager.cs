@@ -546,7 +546,7 @@ namespace EvteRio.Windows.iGridLib.Filtering
 			if (fFilterBox == box)
 				fFilterBox = null;
 			box.Dispose();
-			if (fGrid != null && fGrid.IsHandleCreated && !fGrid.IsDisposed)
+			if (box.HadFocusOnClosing && fGrid != null && fGrid.IsHandleCreated && !fGrid.IsDisposed)
 				fGrid.Focus();
 			if (FilterBoxClosed != null)
 				FilterBoxClosed(this, new iGFilterBoxVisibilityChangedEventArgs(box.Filter.fColIndex));

@@ -224,7 +224,9 @@ namespace EvteRio.Windows.iGridLib
 		{
 			if (source == target && !fAllowMoveWithinOneGrid)
 				return DragDropEffects.None;
-			if (fAllowCopy && ((keyState & cCtrlKeyState) != 0 || !fAllowMove))
+			// Mono's X11 drag loop leaves the key state out, so the keyboard is asked as well.
+			bool ctrl = (keyState & cCtrlKeyState) != 0 || (Control.ModifierKeys & Keys.Control) != 0;
+			if (fAllowCopy && (ctrl || !fAllowMove))
 				return DragDropEffects.Copy;
 			if (fAllowMove)
 				return DragDropEffects.Move;

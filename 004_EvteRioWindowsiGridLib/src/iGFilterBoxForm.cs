@@ -35,6 +35,7 @@ namespace EvteRio.Windows.iGridLib.Filtering
 		/// <summary>The items in the list, in list order.</summary>
 		private readonly List<iGFilterItem> fItems = new List<iGFilterItem>();
 		private bool fClosing;
+		private bool fHadFocusOnClosing;
 
 		internal iGFilterBoxForm(iGColAutoFilter filter)
 		{
@@ -271,8 +272,15 @@ namespace EvteRio.Windows.iGridLib.Filtering
 			fList.Focus();
 		}
 
+		/// <summary>Whether the box had the focus when it began to close (not closed by a click elsewhere).</summary>
+		internal bool HadFocusOnClosing
+		{
+			get { return fHadFocusOnClosing; }
+		}
+
 		protected override void OnFormClosing(FormClosingEventArgs e)
 		{
+			fHadFocusOnClosing = ContainsFocus || Form.ActiveForm == this;
 			fClosing = true;
 			base.OnFormClosing(e);
 		}

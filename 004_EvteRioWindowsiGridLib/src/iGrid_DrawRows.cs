@@ -517,7 +517,7 @@ namespace EvteRio.Windows.iGridLib {
             Font cellFont;
             GetUniCellFormattingNoSelected(iGGridSection.Cells, 
                 rowIndex, colIndex, cellData.Style, rData.CellStyle, colStyle, 
-                currentState, isEven, isOdd, false, false, out foreColor, out backColor, out cellFont);
+                currentState, isEven, isOdd, false, false, out backColor, out foreColor, out cellFont);
             // The cell is treated as a group-row cell only outside internal column 0.
             bool isGroupRow = (rData.Type == iGRowType.AutoGroupRow || rData.Type == iGRowType.ManualGroupRow)
                  && colIndex != 0;
