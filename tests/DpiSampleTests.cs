@@ -83,6 +83,20 @@ namespace Tests
 		}
 
 		[Fact]
+		public void ThreeStateIntCheckCellCyclesThroughTheThreeNumbers()
+		{
+			int row = Enumerable.Range(0, fGrid.Rows.Count).First(r => Equals(fGrid.Cells[r, 5].Value, 1));
+			fGrid.SetCurCell(row, 5);
+			List<object> values = new List<object>();
+			for (int i = 0; i < 3; i++)
+			{
+				Assert.True(fGrid.RequestEditCurCell(' '));
+				values.Add(fGrid.Cells[row, 5].Value);
+			}
+			Assert.Equal(new object[] { 2, 0, 1 }, values);
+		}
+
+		[Fact]
 		public void OptionsFormClosedByTheUserHidesAndOpensAgainAsItWas()
 		{
 			GridPresetsForm form = Open<GridPresetsForm>("buttonPresets");

@@ -46,6 +46,23 @@ namespace EvteRio.Windows.iGridLib.Printing
       base.WndProc(ref m);
     }
 
+    // Mono's PrintPreviewControl.OnPaint does not call Control.OnPaint, so the Paint event the
+    // preview dialog attaches its document from is raised here when the base did not raise it.
+    private bool fPaintRaised;
+
+    public iGPrintPreviewControl()
+    {
+      Paint += delegate { fPaintRaised = true; };
+    }
+
+    protected override void OnPaint(PaintEventArgs e)
+    {
+      fPaintRaised = false;
+      base.OnPaint(e);
+      if (!fPaintRaised)
+        RaisePaintEvent(this, e);
+    }
+
     public event EventHandler ZoomIn;
     public event EventHandler ZoomOut;
 

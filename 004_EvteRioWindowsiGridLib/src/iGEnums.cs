@@ -481,8 +481,7 @@ namespace EvteRio.Windows.iGridLib
 	public enum iGGroupBoxLayout
 	{
 		Steps,
-		Row,
-		Hidden
+		Row
 	}
 
 	/// <summary>

@@ -233,7 +233,7 @@ namespace EvteRio.Windows.iGridLib
         internal iGPenStyle fHeaderSeparatingLine = new iGPenStyle();
         internal iGColHdrNavigator fColHdrDrawnHot = iGColHdrNavigator.Empty;
         internal bool fColHdrDropDownActive;
-        internal Color fGroupBoxColHdrBorderColor = SystemColors.ControlDark;
+        internal Color fGroupBoxColHdrBorderColor = SystemColors.ControlDarkDark;
         internal StringFormat fGroupBoxHintStringFormat;
 
         #endregion
