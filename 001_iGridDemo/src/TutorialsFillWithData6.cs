@@ -16,7 +16,7 @@ namespace iGridDemo
 		/// <summary>
 		/// A debt above this sum is highlighted.
 		/// </summary>
-		private const decimal cDebtLimit = 1000;
+		private const decimal cDebtLimit = 10000;
 
 		/// <summary>
 		/// Whether the value of a debt cell is above the limit; empty cells are not.

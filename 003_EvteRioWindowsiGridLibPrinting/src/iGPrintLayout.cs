@@ -74,10 +74,15 @@ namespace EvteRio.Windows.iGridLib.Printing
             fGroupBoxHeight = manager.PrintGroupBox != iGPrintGroupBox.Never ? grid.GetGroupBoxHeightForPrinting() : 0;
             fHeaderHeight = manager.PrintGridHeader != iGPrintGridHeader.Never ? GetHeaderHeight(grid) : 0;
 
-            fPageHeaderSpace = GetBandSpace(iGPrintBandKind.PageHeader, 1);
-            fPageFooterSpace = GetBandSpace(iGPrintBandKind.PageFooter, 1);
-            fDocumentHeaderSpace = GetBandSpace(iGPrintBandKind.DocumentHeader, 1);
-            fDocumentFooterSpace = GetBandSpace(iGPrintBandKind.DocumentFooter, 1);
+            // The band heights are asked for once, with a measuring graphics, for page 1.
+            using (Bitmap bitmap = new Bitmap(1, 1))
+            using (Graphics g = Graphics.FromImage(bitmap))
+            {
+                fPageHeaderSpace = GetBandSpace(g, iGPrintBandKind.PageHeader);
+                fPageFooterSpace = GetBandSpace(g, iGPrintBandKind.PageFooter);
+                fDocumentHeaderSpace = GetBandSpace(g, iGPrintBandKind.DocumentHeader);
+                fDocumentFooterSpace = GetBandSpace(g, iGPrintBandKind.DocumentFooter);
+            }
 
             LayOutCols();
             LayOutRows();
@@ -324,9 +329,9 @@ namespace EvteRio.Windows.iGridLib.Printing
         /// The vertical space the band takes: its indents around its text, or nothing when it has
         /// no text and no handler gives it a height.
         /// </summary>
-        private int GetBandSpace(iGPrintBandKind kind, int pageNumber)
+        private int GetBandSpace(Graphics g, iGPrintBandKind kind)
         {
-            Rectangle bounds = GetBandBounds(null, kind, 0, pageNumber, 0);
+            Rectangle bounds = GetBandBounds(g, kind, 0, 1, 0);
             if (bounds.Height <= 0)
                 return 0;
             iGIndent indent = GetBand(kind).Indent;

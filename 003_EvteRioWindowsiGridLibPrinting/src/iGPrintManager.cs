@@ -624,11 +624,12 @@ namespace EvteRio.Windows.iGridLib.Printing
         }
 
         /// <summary>
-        /// Returns the number of pages Grid takes with the current settings.
+        /// Returns the number of pages Grid (or the grid being previewed) takes with the current
+        /// settings.
         /// </summary>
         public int CalcPageCount()
         {
-            return CalcPageCount(fGrid);
+            return CalcPageCount(fGridToPrint != null ? fGridToPrint : fGrid);
         }
 
         /// <summary>

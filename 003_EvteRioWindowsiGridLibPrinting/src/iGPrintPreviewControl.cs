@@ -46,21 +46,14 @@ namespace EvteRio.Windows.iGridLib.Printing
       base.WndProc(ref m);
     }
 
-    // Mono's PrintPreviewControl.OnPaint does not call Control.OnPaint, so the Paint event the
-    // preview dialog attaches its document from is raised here when the base did not raise it.
-    private bool fPaintRaised;
-
-    public iGPrintPreviewControl()
-    {
-      Paint += delegate { fPaintRaised = true; };
-    }
+    // Mono's PrintPreviewControl.OnPaint does not call Control.OnPaint, so Control.Paint is
+    // never raised there; this Paint is raised after each paint on every platform.
+    public new event PaintEventHandler Paint;
 
     protected override void OnPaint(PaintEventArgs e)
     {
-      fPaintRaised = false;
       base.OnPaint(e);
-      if (!fPaintRaised)
-        RaisePaintEvent(this, e);
+      Paint?.Invoke(this, e);
     }
 
     public event EventHandler ZoomIn;

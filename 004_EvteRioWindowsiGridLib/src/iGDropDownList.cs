@@ -370,6 +370,9 @@ namespace EvteRio.Windows.iGridLib
 			internal iGDropDownListBox(iGDropDownList owner)
 			{
 				fOwner = owner;
+				// Set explicitly: Mono's ListBox takes its parent's back color (the drop-down
+				// form's dark border color) instead of the window color.
+				BackColor = SystemColors.Window;
 				DrawMode = DrawMode.OwnerDrawFixed;
 				BorderStyle = BorderStyle.None;
 				IntegralHeight = false;

@@ -23,6 +23,7 @@ namespace EvteRio.Windows.iGridLib
 		public iGrid Grid { get { return fGrid; } }
 
 		[Description(iGPropGridDescriptions.cGridLinesMode)]
+		[DefaultValue(iGGridLinesMode.HorizontalVertical)]
 		public iGGridLinesMode Mode
 		{
 			get { return fGrid.GridLinesModeInternal; }
@@ -35,6 +36,7 @@ namespace EvteRio.Windows.iGridLib
 		/// flags are those of iGExtendGridLinesMode.
 		/// </summary>
 		[Description(iGPropGridDescriptions.cGridLinesExtendMode)]
+		[DefaultValue(iGGridLinesMode.None)]
 		public iGGridLinesMode ExtendMode
 		{
 			get { return (iGGridLinesMode)fGrid.ExtendGridLinesModeInternal; }
@@ -42,6 +44,7 @@ namespace EvteRio.Windows.iGridLib
 		}
 
 		[Description(iGPropGridDescriptions.cGridLinesZOrder)]
+		[DefaultValue(iGGridLinesZOrder.VerticalOverHorizontal)]
 		public iGGridLinesZOrder ZOrder
 		{
 			get { return fGrid.GridLinesZOrderInternal; }
@@ -49,6 +52,7 @@ namespace EvteRio.Windows.iGridLib
 		}
 
 		[Description(iGPropGridDescriptions.cGridLinesHorizontal)]
+		[TypeConverter(typeof(iGPenStyleConverter))]
 		public iGPenStyle Horizontal
 		{
 			get { return fGrid.HGridLinesStyleInternal; }
@@ -56,6 +60,7 @@ namespace EvteRio.Windows.iGridLib
 		}
 
 		[Description(iGPropGridDescriptions.cGridLinesVertical)]
+		[TypeConverter(typeof(iGPenStyleConverter))]
 		public iGPenStyle Vertical
 		{
 			get { return fGrid.VGridLinesStyleInternal; }
@@ -63,6 +68,7 @@ namespace EvteRio.Windows.iGridLib
 		}
 
 		[Description(iGPropGridDescriptions.cGridLinesHorizontalExtended)]
+		[TypeConverter(typeof(iGPenStyleConverter))]
 		public iGPenStyle HorizontalExtended
 		{
 			get { return fGrid.HExtendedGridLineStyleInternal; }
@@ -70,6 +76,7 @@ namespace EvteRio.Windows.iGridLib
 		}
 
 		[Description(iGPropGridDescriptions.cGridLinesVerticalExtended)]
+		[TypeConverter(typeof(iGPenStyleConverter))]
 		public iGPenStyle VerticalExtended
 		{
 			get { return fGrid.VExtendedGridLineStyleInternal; }
@@ -77,6 +84,7 @@ namespace EvteRio.Windows.iGridLib
 		}
 
 		[Description(iGPropGridDescriptions.cGridLinesHorizontalLastRow)]
+		[TypeConverter(typeof(iGPenStyleConverter))]
 		public iGPenStyle HorizontalLastRow
 		{
 			get { return fGrid.HLastRowGridLineStyleInternal; }
@@ -84,6 +92,7 @@ namespace EvteRio.Windows.iGridLib
 		}
 
 		[Description(iGPropGridDescriptions.cGridLinesVerticalLastCol)]
+		[TypeConverter(typeof(iGPenStyleConverter))]
 		public iGPenStyle VerticalLastCol
 		{
 			get { return fGrid.VLastColGridLineStyleInternal; }
@@ -91,10 +100,44 @@ namespace EvteRio.Windows.iGridLib
 		}
 
 		[Description(iGPropGridDescriptions.cGridLinesGroupRows)]
+		[TypeConverter(typeof(iGPenStyleConverter))]
 		public iGPenStyle GroupRows
 		{
 			get { return fGrid.GroupRowsGridLinesStyleInternal; }
 			set { fGrid.GroupRowsGridLinesStyleInternal = value; }
 		}
+
+		#region Default line styles
+
+		// A line style is at its default when it equals a new iGPenStyle (the grid's initial
+		// styles): no color of its own, width 1, solid.
+
+		private static bool IsDefaultStyle(iGPenStyle style)
+		{
+			return new iGPenStyle().Equals(style);
+		}
+
+		private bool ShouldSerializeHorizontal() { return !IsDefaultStyle(Horizontal); }
+		private void ResetHorizontal() { Horizontal = new iGPenStyle(); }
+
+		private bool ShouldSerializeVertical() { return !IsDefaultStyle(Vertical); }
+		private void ResetVertical() { Vertical = new iGPenStyle(); }
+
+		private bool ShouldSerializeHorizontalExtended() { return !IsDefaultStyle(HorizontalExtended); }
+		private void ResetHorizontalExtended() { HorizontalExtended = new iGPenStyle(); }
+
+		private bool ShouldSerializeVerticalExtended() { return !IsDefaultStyle(VerticalExtended); }
+		private void ResetVerticalExtended() { VerticalExtended = new iGPenStyle(); }
+
+		private bool ShouldSerializeHorizontalLastRow() { return !IsDefaultStyle(HorizontalLastRow); }
+		private void ResetHorizontalLastRow() { HorizontalLastRow = new iGPenStyle(); }
+
+		private bool ShouldSerializeVerticalLastCol() { return !IsDefaultStyle(VerticalLastCol); }
+		private void ResetVerticalLastCol() { VerticalLastCol = new iGPenStyle(); }
+
+		private bool ShouldSerializeGroupRows() { return !IsDefaultStyle(GroupRows); }
+		private void ResetGroupRows() { GroupRows = new iGPenStyle(); }
+
+		#endregion
 	}
 }

@@ -334,6 +334,15 @@ namespace EvteRio.Windows.iGridLib
 		{
 			if (glyph == iGRowHdrGlyph.None || width <= 0 || height <= 0)
 				return;
+			if (glyph == iGRowHdrGlyph.CheckedOne || glyph == iGRowHdrGlyph.CheckedZero)
+			{
+				// The check glyphs are a check box, checked (one) or clear (zero), centred in the
+				// glyph area.
+				int size = Math.Min(iGDpiManager.DpiScaleX(13), Math.Min(width, height));
+				System.Windows.Forms.ControlPaint.DrawCheckBox(g, x + (width - size) / 2, y + (height - size) / 2, size, size,
+					glyph == iGRowHdrGlyph.CheckedOne ? System.Windows.Forms.ButtonState.Checked | System.Windows.Forms.ButtonState.Flat : System.Windows.Forms.ButtonState.Flat);
+				return;
+			}
 			Color glyphColor = fGlyphColor.IsEmpty ? SystemColors.ControlText : fGlyphColor;
 			Color errorCircleColor = fGlyphErrorCircleColor.IsEmpty ? Color.Red : fGlyphErrorCircleColor;
 			Color errorMarkColor = fGlyphErrorMarkColor.IsEmpty ? Color.White : fGlyphErrorMarkColor;

@@ -598,6 +598,8 @@ namespace EvteRio.Windows.iGridLib
                             {
                                 // Password cells replace each character with the password
                                 // character, so the drawn length shows the text length.
+                                if (fPasswordCharEffective == '\0')
+                                    SetPasswordCharEffective();
                                 cellContents.Text = new string(fPasswordCharEffective, cellContents.Text.Length);
                             }
 

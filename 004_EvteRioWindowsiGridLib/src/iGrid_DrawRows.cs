@@ -517,7 +517,7 @@ namespace EvteRio.Windows.iGridLib {
             Font cellFont;
             GetUniCellFormattingNoSelected(iGGridSection.Cells, 
                 rowIndex, colIndex, cellData.Style, rData.CellStyle, colStyle, 
-                currentState, isEven, isOdd, false, false, out backColor, out foreColor, out cellFont);
+                currentState, isEven, isOdd, false, false, out foreColor, out backColor, out cellFont);
             // The cell is treated as a group-row cell only outside internal column 0.
             bool isGroupRow = (rData.Type == iGRowType.AutoGroupRow || rData.Type == iGRowType.ManualGroupRow)
                  && colIndex != 0;
@@ -532,7 +532,7 @@ namespace EvteRio.Windows.iGridLib {
                     GetPropFromStyles_SingleClickEdit(cellData.Style, rData.CellStyle, colStyle),   
                     true, treeButton, rData.Expanded || forceTreeButtonExpanded, treeButtonFullSize, 
                     treeButtonAreaWidth, treeBranchState, customTreeLinesPen, drawComboButton, drawEllipsisButton, 
-                    plainElemControls, backColor, foreColor, cellFont, null, iGSortOrder.None, -1, false, false, false, isGroupRow);
+                    plainElemControls, foreColor, backColor, cellFont, null, iGSortOrder.None, -1, false, false, false, isGroupRow);
             } finally {
                 fAdjustDrawingForPrinter = false;
             }
