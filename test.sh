@@ -4,7 +4,6 @@ set -euo pipefail
 cd "$(dirname "$0")"
 dotnet build iGrid.sln -nologo -v q
 runner="${NUGET_PACKAGES:-$HOME/.nuget/packages}/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe"
-export MONO_IOMAP=all
 xvfb-run -a mono "$runner" tests/bin/Debug/net48/Tests.dll -xml tests/bin/results.xml
 python3 - <<'PY'
 import xml.etree.ElementTree as ET
