@@ -537,9 +537,12 @@ namespace Tests
 		{
 			Form form = Open<FormWatchingEvents>();
 			iGrid events = Grid(form, "fGridEvents");
+			CheckedListBox watched = Ctl<CheckedListBox>(form, "fCheckedListBoxWatchedEvents");
+			watched.SetItemChecked(watched.FindStringExact("CurCellChanged"), true);
 			int before = events.Rows.Count;
 			Grid(form, "fGridMain").SetCurCell(1, 2);
 			Application.DoEvents();
+			Assert.Equal("CurCellChanged", events.Cells[events.Rows.Count - 1, "name"].Value);
 			Assert.True(events.Rows.Count > before);
 		}
 
