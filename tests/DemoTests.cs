@@ -354,6 +354,14 @@ namespace Tests
 			iGrid grid = Grid(Open<FormColors>());
 			Assert.True(grid.Rows.Count > 0);
 			Assert.NotNull(grid.BackgroundImage);
+			// the combo buttons of the drop-down column take the grid's CellCtrlBackColor
+			using (Bitmap bmp = new Bitmap(grid.Width, grid.Height))
+			{
+				grid.DrawToBitmap(bmp, new Rectangle(Point.Empty, bmp.Size));
+				Rectangle cell = grid.Cells[2, 2].GetBounds(false);
+				Assert.Contains(Enumerable.Range(cell.Left, cell.Width).Select(x => bmp.GetPixel(x, cell.Top + cell.Height / 2).ToArgb()),
+					argb => argb == grid.CellCtrlBackColor.ToArgb());
+			}
 		}
 
 		[Fact]
@@ -542,8 +550,8 @@ namespace Tests
 			int before = events.Rows.Count;
 			Grid(form, "fGridMain").SetCurCell(1, 2);
 			Application.DoEvents();
-			Assert.Equal("CurCellChanged", events.Cells[events.Rows.Count - 1, "name"].Value);
-			Assert.True(events.Rows.Count > before);
+			// the mouse pointer of the display may log a mouse event after it
+			Assert.Contains("CurCellChanged", Enumerable.Range(before, events.Rows.Count - before).Select(i => events.Cells[i, "name"].Value));
 		}
 
 		[Fact]

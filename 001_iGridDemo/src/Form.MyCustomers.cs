@@ -310,7 +310,7 @@ namespace iGridDemo
             this.fGrid.Name = "fGrid";
             this.fGrid.RowHeader.Visible = true;
             this.fGrid.RowModeHasCurCell = true;
-            this.fGrid.RowSelectionInCellMode = EvteRio.Windows.iGridLib.iGRowSelectionInCellModeTypes.RowOnlyInCurCell;
+            this.fGrid.RowSelectionInCellMode = EvteRio.Windows.iGridLib.iGRowSelectionInCellModeTypes.SingleRow;
             this.fGrid.SelRowsBackColor = System.Drawing.Color.Pink;
             this.fGrid.SelRowsForeColor = System.Drawing.Color.Black;
             this.fGrid.ShowControlsInAllCells = false;

@@ -444,7 +444,7 @@ namespace iGridDemo
 			this.fGrid.SelCellsBackColor = System.Drawing.Color.FromArgb(((int)(((byte)(100)))), ((int)(((byte)(255)))), ((int)(((byte)(192)))), ((int)(((byte)(128)))));
 			this.fGrid.SelCellsBackColorNoFocus = System.Drawing.Color.FromArgb(((int)(((byte)(100)))), ((int)(((byte)(100)))), ((int)(((byte)(100)))), ((int)(((byte)(100)))));
 			this.fGrid.SelCellsForeColor = System.Drawing.SystemColors.WindowText;
-			this.fGrid.SelectionMode = EvteRio.Windows.iGridLib.iGSelectionMode.MultiRange;
+			this.fGrid.SelectionMode = EvteRio.Windows.iGridLib.iGSelectionMode.MultiExtended;
 			this.fGrid.Size = new System.Drawing.Size(523, 489);
 			this.fGrid.TabIndex = 0;
 			this.fGrid.CustomDrawColHdrForeground += new EvteRio.Windows.iGridLib.iGCustomDrawColHdrEventHandler(this.fGrid_CustomDrawColHdrForeground);

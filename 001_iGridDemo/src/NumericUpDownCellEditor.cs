@@ -29,6 +29,10 @@ namespace iGridDemo
 					break;
 				}
 			}
+			// Under Mono a new NumericUpDown keeps its "text is being changed" flag after showing its
+			// first value, so the first text the grid puts in would not be parsed into Value and the
+			// arrows would start from 0; a first change of the text clears that flag.
+			fNumericUpDown.Text = string.Empty;
 		}
 
 		public override System.Windows.Forms.Control EditControl

@@ -235,9 +235,13 @@ namespace EvteRio.Windows.iGridLib
 			return string.Compare(value1.ToString(), value2.ToString(), StringComparison.CurrentCulture);
 		}
 
-		private static bool IsNumber(object value)
+		/// <summary>
+		/// Whether the value is of a numeric type (the sort, the filter conditions and the filter
+		/// box compare such values as numbers).
+		/// </summary>
+		internal static bool IsNumber(object value)
 		{
-			switch (Type.GetTypeCode(value.GetType()))
+			switch (Convert.GetTypeCode(value))
 			{
 				case TypeCode.SByte:
 				case TypeCode.Byte:

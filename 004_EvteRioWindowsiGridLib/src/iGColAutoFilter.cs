@@ -295,32 +295,12 @@ namespace EvteRio.Windows.iGridLib.Filtering
 		private static int Compare(object value, string text, string operand)
 		{
 			double number;
-			if (IsNumber(value) && double.TryParse(operand, NumberStyles.Any, CultureInfo.CurrentCulture, out number))
+			if (iGCellsComparer.IsNumber(value) && double.TryParse(operand, NumberStyles.Any, CultureInfo.CurrentCulture, out number))
 				return Convert.ToDouble(value, CultureInfo.CurrentCulture).CompareTo(number);
 			DateTime date;
 			if (value is DateTime && DateTime.TryParse(operand, CultureInfo.CurrentCulture, DateTimeStyles.None, out date))
 				return ((DateTime)value).CompareTo(date);
 			return string.Compare(text, operand, StringComparison.CurrentCultureIgnoreCase);
-		}
-
-		internal static bool IsNumber(object value)
-		{
-			switch (Convert.GetTypeCode(value))
-			{
-				case TypeCode.SByte:
-				case TypeCode.Byte:
-				case TypeCode.Int16:
-				case TypeCode.UInt16:
-				case TypeCode.Int32:
-				case TypeCode.UInt32:
-				case TypeCode.Int64:
-				case TypeCode.UInt64:
-				case TypeCode.Single:
-				case TypeCode.Double:
-				case TypeCode.Decimal:
-					return true;
-			}
-			return false;
 		}
 	}
 

@@ -41,11 +41,6 @@ namespace EvteRio.Windows.iGridLib
             ReadSystemColors();
         }
 
-        internal iGControlPaintAppearance Appearance
-        {
-            get { return fAppearance; }
-        }
-
         private bool Is3D
         {
             get { return fAppearance == iGControlPaintAppearance.Style3D; }
@@ -107,6 +102,45 @@ namespace EvteRio.Windows.iGridLib
         private Color GetEdgeDarkDarkColor(iGColorMode colorMode)
         {
             return IsDark(colorMode) ? cDarkEdgeDarkColor : fDarkDarkColor;
+        }
+
+        /// <summary>
+        /// A color the grid's user set for its controls: empty when it is not set or is the
+        /// default (then the painter's own color, which follows the color mode, is used).
+        /// </summary>
+        private static Color GetUserColor(Color color, Color defaultColor)
+        {
+            return color == defaultColor ? Color.Empty : color;
+        }
+
+        /// <summary>
+        /// The background of a cell's combo button or check box: the grid's CellCtrlBackColor when
+        /// set, otherwise the painter's own color.
+        /// </summary>
+        private static Color GetCellCtrlBackColor(iGrid grid, Color ownColor)
+        {
+            Color color = grid == null ? Color.Empty : GetUserColor(grid.CellCtrlBackColor, iGrid.cDefaultCellCtrlBackColor);
+            return color.IsEmpty ? ownColor : color;
+        }
+
+        /// <summary>
+        /// The glyph color of a cell control (the grid's CellCtrlForeColor, or CellCtrlForeColorDisabled
+        /// when disabled) or of a header combo button (the header's ControlsForeColor) when set,
+        /// otherwise the painter's text color.
+        /// </summary>
+        private Color GetCtrlForeColor(iGrid grid, bool isHeader, bool enabled, iGColorMode colorMode)
+        {
+            Color color = Color.Empty;
+            if (grid != null)
+            {
+                if (isHeader)
+                    color = enabled ? GetUserColor(grid.fHeaderControlsForeColor, iGDefaultColors.cControlsForeColor) : Color.Empty;
+                else if (enabled)
+                    color = GetUserColor(grid.CellCtrlForeColor, iGrid.cDefaultCellCtrlForeColor);
+                else
+                    color = GetUserColor(grid.CellCtrlForeColorDisabled, iGrid.cDefaultCellCtrlForeColorDisabled);
+            }
+            return color.IsEmpty ? GetTextColor(colorMode, enabled) : color;
         }
 
         #endregion
@@ -305,9 +339,10 @@ namespace EvteRio.Windows.iGridLib
         public virtual void DrawComboButton(iGrid grid, Graphics g, int x, int y, int width, int height,
             iGControlState controlState, bool isHeader, iGColorMode colorMode)
         {
-            DrawButtonBackground(g, x, y, width, height, controlState, GetControlColor(colorMode), colorMode);
+            Color back = isHeader ? GetControlColor(colorMode) : GetCellCtrlBackColor(grid, GetControlColor(colorMode));
+            DrawButtonBackground(g, x, y, width, height, controlState, back, colorMode);
             GetButtonGlyphRect(controlState, ref x, ref y);
-            iGUIPartRenderer.DrawDropDownGlyph(g, GetTextColor(colorMode, controlState != iGControlState.Disabled),
+            iGUIPartRenderer.DrawDropDownGlyph(g, GetCtrlForeColor(grid, isHeader, controlState != iGControlState.Disabled, colorMode),
                 x, y, width, height);
         }
 
@@ -348,6 +383,8 @@ namespace EvteRio.Windows.iGridLib
             Color back = enabled && !pressed ? GetWindowColor(colorMode) : GetControlColor(colorMode);
             if (hot && !Is3D)
                 back = GetHotColor(colorMode);
+            if (enabled)
+                back = GetCellCtrlBackColor(grid, back);
             using (Brush brush = new SolidBrush(back))
                 g.FillRectangle(brush, x, y, width, height);
 
@@ -365,7 +402,7 @@ namespace EvteRio.Windows.iGridLib
                 border = 1;
             }
 
-            Color markColor = GetTextColor(colorMode, enabled);
+            Color markColor = GetCtrlForeColor(grid, false, enabled, colorMode);
             int side = Math.Min(width, height);
             switch (checkState)
             {

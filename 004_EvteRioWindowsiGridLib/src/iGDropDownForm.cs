@@ -136,12 +136,6 @@ namespace EvteRio.Windows.iGridLib
 				fForm.Bounds = GetFormBounds();
 		}
 
-		internal void FocusControl()
-		{
-			if (IsDropDownFormVisible)
-				fControl.Focus();
-		}
-
 		private Rectangle GetFormBounds()
 		{
 			Rectangle anchor = fAnchorScreenBounds;

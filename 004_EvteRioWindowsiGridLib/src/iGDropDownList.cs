@@ -145,11 +145,6 @@ namespace EvteRio.Windows.iGridLib
 				fListBox.MoveSelection(step);
 		}
 
-		internal string SearchText
-		{
-			get { return fSearchText; }
-		}
-
 		internal int VisibleItemCount
 		{
 			get { return fListBox != null ? fListBox.Items.Count : fItems.Count; }

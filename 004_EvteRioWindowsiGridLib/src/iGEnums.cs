@@ -647,9 +647,7 @@ namespace EvteRio.Windows.iGridLib
 	{
 		None,
 		SingleRow,
-		MultipleRows,
-		/// <summary>Same as SingleRow.</summary>
-		RowOnlyInCurCell = SingleRow
+		MultipleRows
 	}
 
 	/// <summary>
@@ -742,9 +740,7 @@ namespace EvteRio.Windows.iGridLib
 		None,
 		One,
 		MultiSimple,
-		MultiExtended,
-		/// <summary>Same as MultiExtended.</summary>
-		MultiRange = MultiExtended
+		MultiExtended
 	}
 
 	/// <summary>

@@ -214,7 +214,7 @@ namespace EvteRio.Windows.iGridLib.Filtering
 
 		private static int GetValueRank(object value)
 		{
-			if (iGFilterCondition.IsNumber(value))
+			if (iGCellsComparer.IsNumber(value))
 				return 0;
 			if (value is DateTime)
 				return 1;

@@ -24,11 +24,6 @@ namespace EvteRio.Windows.iGridLib
 			get { return fTextBox; }
 		}
 
-		internal TextBox TextBox
-		{
-			get { return fTextBox; }
-		}
-
 		/// <summary>
 		/// The text box spans the text area horizontally and is centred on it vertically, kept
 		/// inside the suggested bounds.

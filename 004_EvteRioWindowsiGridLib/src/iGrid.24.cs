@@ -778,6 +778,9 @@ namespace EvteRio.Windows.iGridLib
                 // The applied group settings are copied so that fGroupObject can be edited freely
                 // until the next Group call.
                 this.fGroupObject.CopyPropertiesTo(this.fLastGroupObject);
+                // The group box widths belong to the applied group object; a paint raised by the
+                // scroll bar changes below must not read the widths of the previous grouping.
+                this.ReAdjustGroupBoxColHdrWidthsWhenRequired();
                 if (fHidingLastVis)
                     this.UpdateLastVisibleColVars();
                 this.UpdateDisplayCellValuesInGroupsVars();
