@@ -9,7 +9,12 @@ if lpstat -p "$name" >/dev/null 2>&1; then exit 0; fi
 # A file: device is refused unless FileDevice is on.
 sed -i 's/^#\?FileDevice.*/FileDevice Yes/' /etc/cups/cups-files.conf
 grep -q '^FileDevice Yes' /etc/cups/cups-files.conf || echo 'FileDevice Yes' >> /etc/cups/cups-files.conf
-pgrep -x cupsd >/dev/null || { cupsd; sleep 1; }
+# Start the scheduler if none runs, and wait until it answers.
+for _ in $(seq 50); do
+  lpstat -r 2>/dev/null | grep -q "scheduler is running" && break
+  pgrep -x cupsd >/dev/null || cupsd
+  sleep 0.2
+done
 ppd_dir="$(mktemp -d)"
 ppdc -d "$ppd_dir" /usr/share/cups/drv/sample.drv >/dev/null
 lpadmin -p "$name" -E -v file:///dev/null -P "$ppd_dir/generic.ppd" 2>/dev/null
