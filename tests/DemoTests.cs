@@ -171,6 +171,25 @@ namespace Tests
 		}
 
 		[Fact]
+		public void MyCustomersGroupsByCountryWhileTheGridRepaints()
+		{
+			// Grouping hides the grouped column and so the horizontal scroll bar; under Mono that
+			// repaints the grid at once, group box included, in the middle of Group.
+			iGrid grid = Grid(Open<FormMyCustomers>());
+			grid.GroupObject.Clear(); // a layout saved by an earlier close may group already
+			grid.Group();
+			grid.HScrollBarVisibleChanged += (s, e) =>
+			{
+				using (Bitmap bmp = new Bitmap(grid.Width, grid.Height))
+					grid.DrawToBitmap(bmp, new Rectangle(Point.Empty, bmp.Size));
+			};
+			grid.GroupObject.Add("Country");
+			grid.Group();
+			Assert.Equal(DemoTools.LoadCustomersData().Tables[0].Rows.Cast<DataRow>().Select(r => r["Country"]).Distinct().Count(),
+				grid.Rows.Cast<iGRow>().Count(r => r.Type == iGRowType.AutoGroup));
+		}
+
+		[Fact]
 		public void OutlookViewListsMessagesWithTheirSizes()
 		{
 			iGrid grid = Grid(Open<FormOutlookView>(), "fGridOutlook");
@@ -519,6 +538,42 @@ namespace Tests
 			Form form = Open<FormPrintingBasics>();
 			Assert.True(Grid(form).Rows.Count > 0);
 			Assert.NotNull(Field<EvteRio.Windows.iGridLib.Printing.iGPrintManager>(form, "fPrintManager"));
+		}
+
+		[Fact]
+		public void PrintingBasicsPreviewShowsThePagesEachTime()
+		{
+			// The preview window paints white pages on grey; a second preview from the same
+			// manager must render its pages again.
+			Button button = Ctl<Button>(Open<FormPrintingBasics>(), "fButtonPrintPreview");
+			for (int i = 0; i < 2; i++)
+			{
+				int whitePixels = -1;
+				DateTime start = DateTime.Now;
+				Timer timer = new Timer { Interval = 200 };
+				timer.Tick += delegate
+				{
+					Form dialog = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Text == "Print Preview" && f.Visible);
+					PrintPreviewControl preview = dialog == null ? null : dialog.Controls.OfType<PrintPreviewControl>().First();
+					if (preview == null || preview.Document == null)
+						return;
+					using (Bitmap bmp = new Bitmap(preview.Width, preview.Height))
+					{
+						preview.DrawToBitmap(bmp, new Rectangle(Point.Empty, bmp.Size));
+						whitePixels = Enumerable.Range(0, bmp.Width / 4).SelectMany(x => Enumerable.Range(0, bmp.Height / 4).Select(y => bmp.GetPixel(x * 4, y * 4)))
+							.Count(p => p.R == 255 && p.G == 255 && p.B == 255);
+					}
+					if (whitePixels > 0 || DateTime.Now - start > TimeSpan.FromSeconds(15))
+					{
+						timer.Stop();
+						dialog.Close();
+					}
+				};
+				timer.Start();
+				button.PerformClick();
+				timer.Dispose();
+				Assert.True(whitePixels > 0, "preview " + (i + 1) + " shows no page");
+			}
 		}
 
 		[Fact]

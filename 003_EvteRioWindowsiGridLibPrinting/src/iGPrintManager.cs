@@ -598,7 +598,11 @@ namespace EvteRio.Windows.iGridLib.Printing
         /// </summary>
         public void Print(iGrid grid)
         {
-            RunWithGrid(grid, delegate { Document.Print(); });
+            RunWithGrid(grid, delegate
+            {
+                ResetPreviewController(Document);
+                Document.Print();
+            });
         }
 
         /// <summary>
@@ -616,11 +620,30 @@ namespace EvteRio.Windows.iGridLib.Printing
         {
             RunWithGrid(grid, delegate
             {
-                using (iGPrintPreviewDialog dialog = new iGPrintPreviewDialog(Document, CalcPageCount, fPrintPreviewSettings, fUIStrings))
+                ResetPreviewController(Document);
+                try
                 {
-                    dialog.ShowDialog();
+                    using (iGPrintPreviewDialog dialog = new iGPrintPreviewDialog(Document, CalcPageCount, fPrintPreviewSettings, fUIStrings))
+                    {
+                        dialog.ShowDialog();
+                    }
+                }
+                finally
+                {
+                    ResetPreviewController(Document);
                 }
             });
+        }
+
+        /// <summary>
+        /// Mono's PrintPreviewControl leaves its preview controller on the document and renders
+        /// through one it finds there, so a later print or preview would go to an old preview.
+        /// A preview controller left on the document is replaced by a standard one.
+        /// </summary>
+        internal static void ResetPreviewController(PrintDocument document)
+        {
+            if (document.PrintController != null && document.PrintController.IsPreview)
+                document.PrintController = new StandardPrintController();
         }
 
         /// <summary>

@@ -401,6 +401,7 @@ namespace EvteRio.Windows.iGridLib.Printing
 			fDocument.PrinterSettings.PrintRange = PrintRange.AllPages;
 			try
 			{
+				iGPrintManager.ResetPreviewController(fDocument);
 				fDocument.Print();
 			}
 			finally
@@ -430,6 +431,7 @@ namespace EvteRio.Windows.iGridLib.Printing
 			if (dialog.ShowDialog() == DialogResult.OK)
 			{
 				// Print the specified pages with the printer's settings that have been set in the Print dialog.
+				iGPrintManager.ResetPreviewController(fDocument);
 				fDocument.Print();
 			}
 		}

@@ -297,6 +297,10 @@ public partial class iGrid : System.Windows.Forms.Control , System.ComponentMode
                         AdjustViewportFirstRowVars_Minus(fVScrollBar.Value-fViewportFirstRowHiddenHeight);
                     }
                 }
+            } else if (fViewportFirstRowIndex < fFrozenRowCount) {
+                // Unscrolled, the viewport still starts after the frozen rows; row lookups from
+                // a point step from the last frozen row to it.
+                NullViewportFirstRowVars();
             }
             // Rows that have just left the frozen area were not kept in sort order while frozen,
             // so they are re-sorted among the scrolled rows. The range runs from the new count up
