@@ -168,6 +168,8 @@ namespace Tests
 			iGrid grid = Grid(Open<FormMyCustomers>());
 			Assert.True(grid.Rows.Count > DemoTools.LoadCustomersData().Tables[0].Rows.Count);
 			Assert.True(grid.Footer.Visible);
+			// a new customer starts in Finland
+			Assert.Equal((int)Countries.Finland, grid.Cols["Country"].DefaultCellValue);
 		}
 
 		[Fact]
@@ -200,11 +202,17 @@ namespace Tests
 		[Fact]
 		public void FolderSizeManagerShowsDrivesAsATreeWithSizes()
 		{
-			iGrid grid = Grid(Open<FormFolderSizeManager>());
+			Form form = Open<FormFolderSizeManager>();
+			iGrid grid = Grid(form);
 			Assert.Equal(grid.Cols["Name"].Index, grid.TreeCol.Index);
 			iGCellStyle size = grid.Cols["Size"].CellStyle;
 			// drive and folder sizes are long byte counts
 			Assert.Equal(2.5.ToString("G3") + " GB", string.Format(size.FormatProvider, size.FormatString, 2500000000L));
+			// rescanning leaves no current row, so nothing to open
+			ToolStripItemCollection toolbar = DemoTools.GetCommonToolbar(form).Items;
+			grid.SetCurCell(0, 0);
+			toolbar.Cast<ToolStripItem>().Single(i => i.Text == "Rescan Drives").PerformClick();
+			Assert.False(toolbar.Cast<ToolStripItem>().Single(i => i.Text == "Open in Explorer").Enabled);
 		}
 
 		[Fact]
@@ -221,6 +229,16 @@ namespace Tests
 			iGrid grid = Grid(Open<FormProjectPlan>());
 			Assert.Equal(grid.Cols["task"].Index, grid.TreeCol.Index);
 			Assert.True(grid.MergedCells.Count > 0);
+			// scrolled right, the task bars stay out of the frozen Project and Task columns
+			grid.HScrollBar.Value = grid.CellsAreaBounds.Width;
+			int frozenRight = grid.Header.Cells[0, "task"].Bounds.Right;
+			using (Bitmap bmp = new Bitmap(grid.Width, grid.Height))
+			{
+				grid.DrawToBitmap(bmp, new Rectangle(Point.Empty, bmp.Size));
+				Rectangle cells = grid.CellsAreaBounds;
+				Assert.DoesNotContain(Enumerable.Range(cells.Left, frozenRight - cells.Left).SelectMany(x => Enumerable.Range(cells.Top, cells.Height).Select(y => bmp.GetPixel(x, y).ToArgb())),
+					argb => argb == Color.Salmon.ToArgb());
+			}
 		}
 
 		#endregion
@@ -247,9 +265,15 @@ namespace Tests
 		[Fact]
 		public void FooterSectionShowsTheFooter()
 		{
-			iGrid grid = Grid(Open<FormFooterSection>());
+			Form form = Open<FormFooterSection>();
+			iGrid grid = Grid(form);
 			Assert.True(grid.Footer.Visible);
 			Assert.True(grid.Footer.Rows.Count > 0);
+			// with the advanced totals, the SUM column is already as wide as its totals need
+			Ctl<ComboBox>(form, "comboBoxFooterStyle").SelectedIndex = 3;
+			int width = grid.Cols[6].Width;
+			grid.Cols[6].AutoWidth();
+			Assert.Equal(width, grid.Cols[6].Width);
 		}
 
 		[Fact]

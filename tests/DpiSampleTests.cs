@@ -146,6 +146,10 @@ namespace Tests
 			// ask it for nothing else while it paints.
 			using (Bitmap after = DrawGrid())
 				Assert.True(HasPixel(after, Color.LawnGreen));
+
+			// off again, the check cells have their three states back
+			Find<CheckBox>(form, "checkBoxStyledCheckBox").Checked = false;
+			Assert.Equal(iGCellTypeFlags.ThreeStates, fGrid.Cols[5].CellStyle.TypeFlags);
 		}
 
 		[Fact]

@@ -625,7 +625,7 @@ namespace iGridDemo
                 fGrid.Cols["Sales"].DefaultCellValue = 0; // default store <NULL> as 0
                 fGrid.Cols["Debt"].DefaultCellValue = 0;
                 fGrid.Cols["Type"].DefaultCellValue = 0; // default is PrivatePerson
-                fGrid.Cols["Country"].DefaultCellValue = 2; // default is Finland
+                fGrid.Cols["Country"].DefaultCellValue = 3; // default is Finland
 
                 // The level-0 group color is kept, but with alpha 110 of 255, so it is partly
                 // transparent.
@@ -1301,7 +1301,7 @@ namespace iGridDemo
             fGrid.Rows[cAddNewCustomerRowIndex].Type = iGRowType.Undefined;
             foreach (iGCell cell in fGrid.Rows[cAddNewCustomerRowIndex].Cells)
             {
-                // Each cell is reset to its column default (Sales 0, Debt 0, Type 0, Country 2),
+                // Each cell is reset to its column default (Sales 0, Debt 0, Type 0, Country 3),
                 // so the int casts elsewhere never meet null.
                 cell.Value = cell.Col.DefaultCellValue;
                 if (cell.ColIndex == colIndex)

@@ -655,6 +655,7 @@ namespace iGridDemo
 		private void fToolStripButtonRescanDrives_Click(object sender, EventArgs e)
 		{
 			RescanDrives();
+			TooStripButtonsCheckEnable();
 		}
 	}
 }

@@ -353,10 +353,10 @@ namespace iGridDemo {
                 break;
             }
 
-            // Runs after every layout so the columns fit the new footer content, including the
-            // spanned cells and the custom-drawn widths.
-            fGrid.Cols.AutoWidth(); 
+            // Runs after every layout, once EndUpdate has computed the summaries, so the columns fit
+            // the new footer content, including the spanned cells and the custom-drawn widths.
             fGrid.EndUpdate();
+            fGrid.Cols.AutoWidth(); 
         }
 
         private void fGrid_CustomDrawFooterRowHdr(object sender, iGCustomDrawFooterRowHdrEventArgs e) {

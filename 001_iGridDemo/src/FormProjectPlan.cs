@@ -276,9 +276,10 @@ namespace iGridDemo
         private void fGrid_PostPaint(object sender, iGCustomDrawControlEventArgs e)
         {
             Region clip = e.Graphics.Clip;
-            // Clipping to the cells area keeps bars from drawing over the header or scrollbars
-            // when scrolled.
-            e.Graphics.SetClip(fGrid.CellsAreaBounds);
+            // Clipping to the cells area right of the frozen Project and Task columns keeps bars
+            // from drawing over them, the header or scrollbars when scrolled.
+            Rectangle cellsArea = fGrid.CellsAreaBounds;
+            e.Graphics.SetClip(Rectangle.FromLTRB(fGrid.Header.Cells[0, "task"].Bounds.Right, cellsArea.Top, cellsArea.Right, cellsArea.Bottom));
 
             SmoothingMode smoothingMode = e.Graphics.SmoothingMode;
             e.Graphics.SmoothingMode = SmoothingMode.AntiAlias;

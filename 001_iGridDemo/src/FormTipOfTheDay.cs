@@ -73,7 +73,7 @@ namespace iGridDemo
 			}
 			set
 			{
-                fLabelDemoName.Text = value.Replace("&", "&&");
+                fLabelDemoName.Text = value;
 			}
 		}
 

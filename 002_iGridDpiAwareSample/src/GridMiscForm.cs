@@ -98,12 +98,12 @@ namespace iGridDpiAwareSample
 
     private void checkBoxStyledCheckBox_CheckedChanged(object sender, EventArgs e)
     {
-      // Custom painting and the cell type flags change together. The flags go back to NoTextEdit
-      // when the styled box is off, and to no flags when it is on.
+      // Custom painting and the cell type flags change together. The flags go back to the main
+      // form's ThreeStates when the styled box is off, and to no flags when it is on.
       fMainGrid.CustomControlPaint = checkBoxStyledCheckBox.Checked ?
         fMainForm.fCustomCheckBoxPaint : null;
       fMainGrid.Cols[5].CellStyle.TypeFlags = checkBoxStyledCheckBox.Checked ?
-        default(iGCellTypeFlags) : iGCellTypeFlags.NoTextEdit;
+        default(iGCellTypeFlags) : iGCellTypeFlags.ThreeStates;
     }
 
     #endregion Controls EventHandlers
