@@ -129,6 +129,21 @@ namespace Tests
 		}
 
 		[Fact]
+		public void CheckCellTextThatNamesACheckStateIsThatState()
+		{
+			using (iGrid grid = new iGrid())
+			{
+				// As Right-to-Left Mode's Check column: the text "Checked" is checked, so a space
+				// unchecks it.
+				grid.Cols.Add("Check").CellStyle.Type = iGCellType.Check;
+				grid.Rows.Add().Cells[0].Value = "Checked";
+				grid.SetCurCell(0, 0);
+				Assert.True(grid.RequestEditCurCell(' '));
+				Assert.Equal("False", grid.Cells[0, 0].Value);
+			}
+		}
+
+		[Fact]
 		public void FillWithDataTableMakesOneColumnPerDataColumn()
 		{
 			using (iGrid grid = new iGrid())

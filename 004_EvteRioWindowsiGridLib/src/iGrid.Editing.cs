@@ -250,6 +250,10 @@ namespace EvteRio.Windows.iGridLib
 				bool parsed;
 				if (bool.TryParse(text.Trim(), out parsed))
 					return parsed ? CheckState.Checked : CheckState.Unchecked;
+				// a text that names a CheckState ("Checked", "Indeterminate") is that state
+				foreach (CheckState state in Enum.GetValues(typeof(CheckState)))
+					if (string.Equals(text.Trim(), state.ToString(), StringComparison.OrdinalIgnoreCase))
+						return state;
 				return CheckState.Unchecked;
 			}
 			if (value is IConvertible && !(value is DateTime) && !(value is char))
