@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.ComponentModel;
 using System.Data;
 using System.Drawing;
 using System.IO;
@@ -379,6 +380,10 @@ namespace Tests
 			iGrid grid = Grid(Open<FormGridLines>());
 			Assert.Equal(iGGridLinesMode.HorizontalVertical, grid.GridLines.ExtendMode);
 			Assert.Equal(Color.Red, grid.GridLines.VerticalLastCol.Color);
+			// the property panel lists each mode once, under its own name
+			TypeConverter modes = TypeDescriptor.GetConverter(typeof(iGGridLinesMode));
+			Assert.Equal(new[] { "None", "Horizontal", "Vertical", "HorizontalVertical" },
+				modes.GetStandardValues().Cast<object>().Select(m => modes.ConvertToString(m)));
 		}
 
 		[Fact]

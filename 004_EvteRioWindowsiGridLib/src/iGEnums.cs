@@ -1,4 +1,5 @@
 using System;
+using System.ComponentModel;
 
 namespace EvteRio.Windows.iGridLib
 {
@@ -9,6 +10,7 @@ namespace EvteRio.Windows.iGridLib
 	/// <summary>
 	/// Built-in actions that PerformAction runs and that scroll bar custom buttons can carry.
 	/// </summary>
+	[TypeConverter(typeof(iGEnumConverter))]
 	public enum iGActions
 	{
 		/// <summary>No built-in action; the button's Click handler does the work.</summary>
@@ -217,6 +219,7 @@ namespace EvteRio.Windows.iGridLib
 	/// <summary>
 	/// The type of a cell: a text cell or a check box cell.
 	/// </summary>
+	[TypeConverter(typeof(iGEnumConverter))]
 	public enum iGCellType
 	{
 		NotSet = iGCellDrawType.NotSet,
@@ -251,6 +254,7 @@ namespace EvteRio.Windows.iGridLib
 	/// <summary>
 	/// Options of a cell type.
 	/// </summary>
+	[TypeConverter(typeof(iGEnumConverter))]
 	[Flags]
 	public enum iGCellTypeFlags
 	{
@@ -325,6 +329,7 @@ namespace EvteRio.Windows.iGridLib
 	/// <summary>
 	/// The kind of a column header cell.
 	/// </summary>
+	[TypeConverter(typeof(iGEnumConverter))]
 	public enum iGColHdrKind
 	{
 		/// <summary>The header of a column.</summary>
@@ -354,6 +359,7 @@ namespace EvteRio.Windows.iGridLib
 	/// The color scheme used to paint the grid. The values index the theme handle table, so they
 	/// run from 0 up.
 	/// </summary>
+	[TypeConverter(typeof(iGEnumConverter))]
 	public enum iGColorMode
 	{
 		Light = 0,
@@ -439,6 +445,7 @@ namespace EvteRio.Windows.iGridLib
 	/// <summary>
 	/// The grid lines that are drawn between the cells.
 	/// </summary>
+	[TypeConverter(typeof(iGEnumConverter))]
 	[Flags]
 	public enum iGGridLinesMode
 	{
@@ -515,6 +522,7 @@ namespace EvteRio.Windows.iGridLib
 	/// <summary>
 	/// The cell items that are highlighted in selected cells besides the background.
 	/// </summary>
+	[TypeConverter(typeof(iGEnumConverter))]
 	[Flags]
 	public enum iGHighlightSelCellItems
 	{
@@ -545,6 +553,7 @@ namespace EvteRio.Windows.iGridLib
 	/// <summary>
 	/// How the text typed in search-as-type mode is matched against the cell text.
 	/// </summary>
+	[TypeConverter(typeof(iGEnumConverter))]
 	public enum iGMatchRule
 	{
 		Start,
@@ -607,6 +616,7 @@ namespace EvteRio.Windows.iGridLib
 	/// <summary>
 	/// The glyphs drawn in the row header.
 	/// </summary>
+	[TypeConverter(typeof(iGEnumConverter))]
 	public enum iGRowHdrGlyph
 	{
 		None,
@@ -625,6 +635,7 @@ namespace EvteRio.Windows.iGridLib
 	/// <summary>
 	/// Where the user can drag to resize rows.
 	/// </summary>
+	[TypeConverter(typeof(iGEnumConverter))]
 	public enum iGRowResizeMode
 	{
 		None,
@@ -664,6 +675,7 @@ namespace EvteRio.Windows.iGridLib
 	/// <summary>
 	/// The type of a row: a normal row or a group row.
 	/// </summary>
+	[TypeConverter(typeof(iGEnumConverter))]
 	public enum iGRowType
 	{
 		Normal,
@@ -705,6 +717,7 @@ namespace EvteRio.Windows.iGridLib
 	/// <summary>
 	/// When a scroll bar is shown.
 	/// </summary>
+	[TypeConverter(typeof(iGEnumConverter))]
 	public enum iGScrollBarVisibility
 	{
 		/// <summary>Shown when the contents do not fit.</summary>
@@ -723,6 +736,7 @@ namespace EvteRio.Windows.iGridLib
 	/// <summary>
 	/// What search-as-type does with the rows: it moves to the found row or filters the rows.
 	/// </summary>
+	[TypeConverter(typeof(iGEnumConverter))]
 	public enum iGSearchAsTypeMode
 	{
 		Off,
@@ -846,6 +860,7 @@ namespace EvteRio.Windows.iGridLib
 	/// DirectionLeftToRight is a bit of the grid's own that keeps the text left-to-right in
 	/// right-to-left mode.
 	/// </summary>
+	[TypeConverter(typeof(iGEnumConverter))]
 	[Flags]
 	public enum iGStringFormatFlags
 	{
@@ -898,6 +913,7 @@ namespace EvteRio.Windows.iGridLib
 	/// <summary>
 	/// Where a cell's text is placed relative to its image.
 	/// </summary>
+	[TypeConverter(typeof(iGEnumConverter))]
 	public enum iGTextPosToImage
 	{
 		NotSet = -1,
