@@ -539,6 +539,11 @@ namespace Tests
 			editor.Value = 150;
 			Assert.True(grid.CommitEditCurCell());
 			Assert.Equal(150, grid.Cells[1, 1].Value);
+			// a typed quantity above the editor's maximum (1000) is committed as the editor clamps it
+			Assert.True(grid.RequestEditCurCell());
+			editor.Controls.OfType<TextBox>().Single().Text = "5000"; // typed
+			Assert.True(grid.CommitEditCurCell());
+			Assert.Equal(1000, grid.Cells[1, 1].Value);
 		}
 
 		[Fact]

@@ -29,15 +29,19 @@ namespace iGridDemo
 					break;
 				}
 			}
-			// Under Mono a new NumericUpDown keeps its "text is being changed" flag after showing its
-			// first value, so the first text the grid puts in would not be parsed into Value and the
-			// arrows would start from 0; a first change of the text clears that flag.
-			fNumericUpDown.Text = string.Empty;
 		}
 
 		public override System.Windows.Forms.Control EditControl
 		{
-			get { return fNumericUpDown; }
+			get
+			{
+				// The grid asks for the control at the start of every edit. Under Mono a NumericUpDown
+				// keeps its "text is being changed" flag after showing a value that did not change its
+				// text, so the text the grid puts in would not be parsed into Value and the arrows would
+				// start from the previous value; a change of the text clears that flag.
+				fNumericUpDown.Text = string.Empty;
+				return fNumericUpDown;
+			}
 		}
 
 		public override void SetBounds(

@@ -1052,6 +1052,20 @@ namespace EvteRio.Windows.iGridLib
 			}
 			else if (fTextEditActive)
 			{
+				// a custom editor takes its text (a NumericUpDown checks and clamps it) when it loses
+				// the keyboard, so the grid takes the keyboard back before reading it
+				if (fCellEditor != fGridTextEditor && fCellEditControl.ContainsFocus)
+				{
+					fEndingEdit = true;
+					try
+					{
+						Focus();
+					}
+					finally
+					{
+						fEndingEdit = false;
+					}
+				}
 				newText = fCellEditControl.Text;
 				// with CommitEditCondition other than Always an unchanged text is not committed
 				if (fCommitEditCondition != iGCommitEditCondition.Always && newText == fEditStartText)
