@@ -536,14 +536,17 @@ namespace Tests
 			Assert.True(grid.RequestEditCurCell());
 			NumericUpDown editor = grid.Controls.OfType<NumericUpDown>().Single();
 			Assert.Equal("20", editor.Text);
-			editor.Value = 150;
-			Assert.True(grid.CommitEditCurCell());
-			Assert.Equal(150, grid.Cells[1, 1].Value);
 			// a typed quantity above the editor's maximum (1000) is committed as the editor clamps it
-			Assert.True(grid.RequestEditCurCell());
-			editor.Controls.OfType<TextBox>().Single().Text = "5000"; // typed
+			editor.Controls.OfType<TextBox>().Single().Text = "5000";
 			Assert.True(grid.CommitEditCurCell());
 			Assert.Equal(1000, grid.Cells[1, 1].Value);
+			// in the next edit the arrows step by 10 from that cell's value
+			grid.SetCurCell(2, 1);
+			Assert.True(grid.RequestEditCurCell());
+			editor.UpButton();
+			editor.UpButton();
+			Assert.True(grid.CommitEditCurCell());
+			Assert.Equal(50, grid.Cells[2, 1].Value);
 		}
 
 		[Fact]

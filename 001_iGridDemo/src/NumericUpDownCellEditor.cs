@@ -33,15 +33,7 @@ namespace iGridDemo
 
 		public override System.Windows.Forms.Control EditControl
 		{
-			get
-			{
-				// The grid asks for the control at the start of every edit. Under Mono a NumericUpDown
-				// keeps its "text is being changed" flag after showing a value that did not change its
-				// text, so the text the grid puts in would not be parsed into Value and the arrows would
-				// start from the previous value; a change of the text clears that flag.
-				fNumericUpDown.Text = string.Empty;
-				return fNumericUpDown;
-			}
+			get { return fNumericUpDown; }
 		}
 
 		public override void SetBounds(
@@ -49,6 +41,13 @@ namespace iGridDemo
 			System.Drawing.Rectangle suggestedBounds)
 		{
 			fNumericUpDown.Bounds = suggestedBounds;
+			// The grid places the editor once it has put the cell text in. Under Mono a NumericUpDown
+			// that has checked that text keeps its "text is being changed" flag, so the next typed
+			// text would not be parsed into Value and the arrows would start from the old value; a
+			// change of the inner text box's text clears that flag.
+			string text = fTextPart.Text;
+			fTextPart.Text = string.Empty;
+			fTextPart.Text = text;
 		}
 
 		public override int SelectionStart
