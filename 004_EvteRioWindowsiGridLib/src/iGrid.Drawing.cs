@@ -769,7 +769,9 @@ namespace EvteRio.Windows.iGridLib
             Rectangle bounds = GetColHdrBounds(rowIndex, colOrder);
             if (bounds.Width <= 0 || bounds.Height <= 0)
                 return;
-            if (!g.IsVisible(bounds))
+            // ClipBounds, not IsVisible: Mono answers IsVisible wrongly once a mirrored transform was
+            // saved and restored (the right-to-left row header glyph)
+            if (!g.ClipBounds.IntersectsWith(bounds))
                 return;
 
             int rootRow = root / fColCount;
@@ -1117,7 +1119,7 @@ namespace EvteRio.Windows.iGridLib
             GridLineParams vLines, GridLineParams vLastColLine, GridLineParams frozenLine, bool rightToLeft)
         {
             Rectangle bounds = GetFooterCellBounds(rowIndex, colOrder);
-            if (bounds.Width <= 0 || bounds.Height <= 0 || !g.IsVisible(bounds))
+            if (bounds.Width <= 0 || bounds.Height <= 0 || !g.ClipBounds.IntersectsWith(bounds))
                 return;
 
             int rootRow = root / fColCount;

@@ -358,6 +358,8 @@ namespace EvteRio.Windows.iGridLib
             // The hint format depends on text direction, so it is dropped and rebuilt on next use.
             DisposeGroupBoxHintStringFormat();
             AdjustScrollBars();
+            // Windows recreates the window for the new direction, Mono only raises this
+            Invalidate();
             base.OnRightToLeftChanged(e);
         }
 
