@@ -130,6 +130,15 @@ namespace Tests
 			Assert.False(fGrid.GroupBox.ColHdrXButtons);
 			Find<RadioButton>(form, "radioButtonGroupBoxLayoutSteps").PerformClick();
 			Assert.Equal(iGGroupBoxLayout.Steps, fGrid.GroupBox.Layout);
+
+			// The steps' connector lines show at the form's starting spacing.
+			using (Bitmap before = DrawGrid())
+			{
+				Find<CheckBox>(form, "checkBoxGroupBoxConnectorLines").Checked = true;
+				using (Bitmap after = DrawGrid())
+					Assert.Contains(Enumerable.Range(0, after.Width * after.Height),
+						i => after.GetPixel(i % after.Width, i / after.Width) != before.GetPixel(i % after.Width, i / after.Width));
+			}
 		}
 
 		[Fact]

@@ -190,6 +190,23 @@ namespace Tests
 		}
 
 		[Fact]
+		public void FilterSearchAsTypeAlsoShowsRowsThatTheProgramHid()
+		{
+			using (UserGrid grid = NameGrid("abc", "abd", "zzz"))
+			{
+				// As "Custom Search-as-Type": the sample's own filter hid a row through
+				// Rows[i].Visible, then the built-in filter takes over and shows every match.
+				grid.RowMode = true;
+				grid.Rows[1].Visible = false;
+				grid.SearchAsType.Mode = iGSearchAsTypeMode.Filter;
+				grid.SearchAsType.SearchCol = grid.Cols[0];
+				grid.SearchAsType.SearchText = "ab";
+				grid.Press(Keys.Down);
+				Assert.Equal(1, grid.CurRow.Index);
+			}
+		}
+
+		[Fact]
 		public void FilterByTypingAndEscapeShowsAllRowsAgain()
 		{
 			using (UserGrid grid = NameGrid("apple", "banana", "avocado"))

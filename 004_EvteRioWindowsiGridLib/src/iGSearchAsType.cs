@@ -437,7 +437,7 @@ namespace EvteRio.Windows.iGridLib
 					bool match = IsMatch(rowIndex);
 					if (!match && fSettings.FilterKeepCurRow && rowIndex == curRowIndex)
 						match = true;
-					fGrid.SetRowVisibleFiltered(rowIndex, match);
+					fGrid.SetRowVisible(rowIndex, match);
 					if (match)
 					{
 						found = true;
@@ -506,7 +506,7 @@ namespace EvteRio.Windows.iGridLib
 				try
 				{
 					for (int rowIndex = 0; rowIndex < fGrid.fRowCount; rowIndex++)
-						fGrid.SetRowVisibleFiltered(rowIndex, true);
+						fGrid.SetRowVisible(rowIndex, true);
 				}
 				finally
 				{

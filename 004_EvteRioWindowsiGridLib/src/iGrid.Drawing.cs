@@ -935,14 +935,15 @@ namespace EvteRio.Windows.iGridLib
                     Rectangle bounds = new Rectangle(colHdrX, colHdrY, colHdrWidth, colHdrHeight);
                     offset += colHdrWidth + fGroupBoxDrawColHdrDX;
 
-                    // Connector line from the bottom of the previous header to the middle of the
-                    // near edge of this one.
+                    // Connector line from the bottom of the previous header down to the middle of
+                    // the part of this one below it, then fGroupBoxDrawHLineWidth across to its
+                    // near edge.
                     if (fGroupBoxConnectorLines && fGroupBoxLayout == iGGroupBoxLayout.Steps && i > 0)
                     {
-                        int midY = bounds.Y + bounds.Height / 2;
-                        int lineX = rightToLeft ? prevBounds.Right - 1 - fGroupBoxDrawHLineWidth : prevBounds.X + fGroupBoxDrawHLineWidth;
+                        int midY = (prevBounds.Bottom + bounds.Bottom) / 2;
+                        int lineX = rightToLeft ? bounds.Right + fGroupBoxDrawHLineWidth : bounds.X - 1 - fGroupBoxDrawHLineWidth;
                         int endX = rightToLeft ? bounds.Right : bounds.X - 1;
-                        if (prevBounds.Bottom < midY && (rightToLeft ? lineX > endX : lineX < endX))
+                        if (prevBounds.Bottom < bounds.Bottom)
                         {
                             g.DrawLine(linePen, lineX, prevBounds.Bottom, lineX, midY);
                             g.DrawLine(linePen, lineX, midY, endX, midY);
