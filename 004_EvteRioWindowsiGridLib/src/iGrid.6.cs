@@ -562,7 +562,9 @@ namespace EvteRio.Windows.iGridLib
 			else
 				testImageIndex = -1;
 
-			using(Graphics g = CreateGraphics())
+			// Measured on the screen, not on the grid's window: creating that window here, before its
+			// parent has one, leaves it hidden under Mono.
+			using(Graphics g = Graphics.FromHwnd(IntPtr.Zero))
 			{
 				int reqHeight = 0;
 
