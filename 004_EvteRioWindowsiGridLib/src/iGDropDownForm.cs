@@ -53,6 +53,7 @@ namespace EvteRio.Windows.iGridLib
 		private Form fOwnerForm;
 		private bool fFilterAdded;
 		private bool fOutsideMouseDownPosted;
+		private bool fFocusControl;
 		private Rectangle fAnchorScreenBounds;
 
 		internal iGDropDownManager(iGrid grid)
@@ -90,7 +91,10 @@ namespace EvteRio.Windows.iGridLib
 			if (IsDropDownFormVisible)
 				Hide();
 			if (fForm == null)
+			{
 				fForm = new iGDropDownForm();
+				fForm.Activated += Form_Activated;
+			}
 			fForm.RightToLeft = fGrid.RightToLeft;
 
 			dropDownControl.SetTextRenderingHint(fGrid.TextRenderingHint);
@@ -122,6 +126,7 @@ namespace EvteRio.Windows.iGridLib
 				fFilterAdded = true;
 			}
 
+			fFocusControl = focusControl;
 			fForm.Show();
 			fForm.Bounds = GetFormBounds();
 			if (focusControl)
@@ -181,6 +186,15 @@ namespace EvteRio.Windows.iGridLib
 			}
 			fControl = null;
 			dropDownControl.OnHide();
+		}
+
+		private void Form_Activated(object sender, EventArgs e)
+		{
+			// A window manager may activate the window when it is shown again (under Mono): unless
+			// its control is to take the keyboard or the user clicks in it, the keyboard stays in
+			// the owner form's cell editor.
+			if (!fFocusControl && Control.MouseButtons == MouseButtons.None && fOwnerForm != null)
+				fOwnerForm.Activate();
 		}
 
 		private void OwnerForm_MoveOrResize(object sender, EventArgs e)
