@@ -113,6 +113,49 @@ namespace Tests
 		}
 
 		[Fact]
+		public void GroupBoxOnFirstPageIsNotPrintedOnThePageToItsRight()
+		{
+			using (Form form = new Form())
+			using (iGPrintManager manager = new iGPrintManager())
+			{
+				// Two columns of 4 inches: two pages side by side.
+				iGrid grid = MakeGrid(form, 5, 400, 400);
+				grid.GroupBox.Visible = true;
+				manager.Grid = grid;
+				manager.PrintGroupBox = iGPrintGroupBox.OnFirstPage;
+
+				Rectangle mb;
+				Bitmap[] pages = RenderPages(manager, out mb);
+				Assert.Equal(2, pages.Length);
+				Assert.False(IsColor(pages[0].GetPixel(mb.Left + 50, mb.Top + 3), Color.White));
+				Assert.True(IsColor(pages[1].GetPixel(mb.Left + 50, mb.Top + 3), Color.White));
+			}
+		}
+
+		[Fact]
+		public void MergedCellsArePrintedAcrossTheirRows()
+		{
+			using (Form form = new Form())
+			using (iGPrintManager manager = new iGPrintManager())
+			{
+				iGrid grid = MakeGrid(form, 3, 100, 100);
+				for (int r = 0; r < 3; r++)
+					grid.Cells[r, 0].Value = "Same";
+				iGCellStyle mergedStyle = new iGCellStyle();
+				mergedStyle.BackColor = Color.Lime;
+				grid.MergeCellsInCols(0, mergedStyle);
+				manager.Grid = grid;
+
+				Rectangle mb;
+				Bitmap page = RenderPages(manager, out mb)[0];
+				// The merged cell, drawn in its root's style, fills the first column of the three rows.
+				int x = mb.Left + (grid.RowHeader.Visible ? grid.RowHeader.Width : 0) + 95;
+				for (int r = 0; r < 3; r++)
+					Assert.True(IsColor(page.GetPixel(x, mb.Top + grid.Header.Height + (2 * r + 1) * grid.Rows[0].Height / 2), Color.Lime));
+			}
+		}
+
+		[Fact]
 		public void FitColsOnPagePutsWideColumnsOnOnePageWidth()
 		{
 			using (Form form = new Form())

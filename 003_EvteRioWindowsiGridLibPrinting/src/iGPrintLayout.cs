@@ -438,7 +438,10 @@ namespace EvteRio.Windows.iGridLib.Printing
 
                 if (rowPage.GroupBox)
                 {
-                    DrawGroupBox(g, gridWidth, options);
+                    // OnFirstPage draws it on the first page only; the pages to its right keep its space,
+                    // as they do the document header's.
+                    if (colPageIndex == 0 || fManager.PrintGroupBox == iGPrintGroupBox.OnEachPage)
+                        DrawGroupBox(g, gridWidth, options);
                     y += fGroupBoxHeight;
                 }
                 int outlineTop = y;
@@ -450,7 +453,7 @@ namespace EvteRio.Windows.iGridLib.Printing
                 for (int i = rowPage.FirstRow; i < rowPage.FirstRow + rowPage.RowCount; i++)
                 {
                     int rowIndex = fRows[i];
-                    int height = DrawRow(g, rowIndex, i, firstCol, colCount, y, options);
+                    int height = DrawRow(g, rowPage, rowIndex, i, firstCol, colCount, y, options);
                     y += height;
                     fManager.OnRowPrinted(new iGRowPrintedEventArgs(fGrid, rowIndex, pageNumber));
                 }
@@ -572,9 +575,11 @@ namespace EvteRio.Windows.iGridLib.Printing
 
         /// <summary>
         /// Draws a row: its row header, then a group row's text across the columns, or the cells
-        /// and the row text cell under them; returns the row height.
+        /// (merged cells as the grid shows them) and the row text cell under them; returns the row
+        /// height.
         /// </summary>
-        private int DrawRow(Graphics g, int rowIndex, int rowOrdinal, int firstCol, int colCount, int y, iGPrintingOptions options)
+        private int DrawRow(Graphics g, RowPage rowPage, int rowIndex, int rowOrdinal, int firstCol, int colCount, int y,
+            iGPrintingOptions options)
         {
             iGRow row = fGrid.Rows[rowIndex];
             int height = row.Height;
@@ -648,17 +653,33 @@ namespace EvteRio.Windows.iGridLib.Printing
                 for (int i = firstCol; i < firstCol + colCount; i++)
                 {
                     int width = fColWidths[i];
+                    int cellX = x;
+                    x += width;
+
+                    // A merged cell is drawn once, from its first row and column on the page, across
+                    // the rows and columns of its span there.
+                    int rootRow, rootCol;
+                    fGrid.GetCellSpanRootForPrinting(rowIndex, fCols[i], out rootRow, out rootCol);
+                    if ((i > firstCol && IsInSpan(rowIndex, fCols[i - 1], rootRow, rootCol)) ||
+                        (rowOrdinal > rowPage.FirstRow && IsInSpan(fRows[rowOrdinal - 1], fCols[i], rootRow, rootCol)))
+                        continue;
+                    for (int j = i + 1; j < firstCol + colCount && IsInSpan(rowIndex, fCols[j], rootRow, rootCol); j++)
+                        width += fColWidths[j];
+                    int spanHeight = 0;
+                    for (int k = rowOrdinal + 1; k < rowPage.FirstRow + rowPage.RowCount &&
+                        IsInSpan(fRows[k], fCols[i], rootRow, rootCol); k++)
+                        spanHeight += fGrid.Rows[fRows[k]].Height;
+
                     int contentsWidth = width - vLineWidth;
-                    int contentsHeight = cellsHeight - (hasRowText ? 0 : hLineWidth);
+                    int contentsHeight = cellsHeight + spanHeight - (hasRowText ? 0 : hLineWidth);
                     if (contentsWidth > 0 && contentsHeight > 0)
                     {
-                        fGrid.DrawCellContents(g, rowIndex, fCols[i], true, x, y, contentsWidth, contentsHeight,
-                            fillBackground, x, y, contentsWidth, contentsHeight, isEven, isOdd,
+                        fGrid.DrawCellContents(g, rootRow, rootCol, true, cellX, y, contentsWidth, contentsHeight,
+                            fillBackground, cellX, y, contentsWidth, contentsHeight, isEven, isOdd,
                             drawComboButton, drawEllipsisButton, drawTreeButton, false,
                             iGTreeBranchState.NotSpecified, forceExpanded, null, true);
                     }
-                    DrawCellLines(g, x, y, width, hasRowText ? cellsHeight : height, hasRowText ? null : hPen, vPen);
-                    x += width;
+                    DrawCellLines(g, cellX, y, width, (hasRowText ? cellsHeight : height) + spanHeight, hasRowText ? null : hPen, vPen);
                 }
 
                 if (hasRowText)
@@ -675,6 +696,16 @@ namespace EvteRio.Windows.iGridLib.Printing
                 }
             }
             return height;
+        }
+
+        /// <summary>
+        /// Whether the cell belongs to the merged cell with the given root.
+        /// </summary>
+        private bool IsInSpan(int rowIndex, int colIndex, int rootRow, int rootCol)
+        {
+            int cellRootRow, cellRootCol;
+            fGrid.GetCellSpanRootForPrinting(rowIndex, colIndex, out cellRootRow, out cellRootCol);
+            return cellRootRow == rootRow && cellRootCol == rootCol;
         }
 
         /// <summary>

@@ -638,11 +638,14 @@ namespace EvteRio.Windows.iGridLib.Printing
         /// <summary>
         /// Mono's PrintPreviewControl leaves its preview controller on the document and renders
         /// through one it finds there, so a later print or preview would go to an old preview.
-        /// A preview controller left on the document is replaced by a standard one.
+        /// Mono's PrintDialog leaves a controller with a status dialog there, through which a
+        /// preview would print. Either controller left on the document is replaced by a standard
+        /// one.
         /// </summary>
         internal static void ResetPreviewController(PrintDocument document)
         {
-            if (document.PrintController != null && document.PrintController.IsPreview)
+            if (document.PrintController != null &&
+                (document.PrintController.IsPreview || document.PrintController is PrintControllerWithStatusDialog))
                 document.PrintController = new StandardPrintController();
         }
 

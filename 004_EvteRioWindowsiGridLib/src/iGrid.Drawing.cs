@@ -824,7 +824,7 @@ namespace EvteRio.Windows.iGridLib
             iGColHdrStyle cellStyle = hdrData.Style;
             iGColHdrStyle colStyle = fColDatas[colIndex].ColHdrStyle;
 
-            if (!Enabled)
+            if (!IsEnabledForDrawing())
                 cellState = iGControlState.Disabled;
             // Pressed headers are shown only when pressing is allowed.
             if (cellState == iGControlState.Pressed && !fHeaderAllowPress)

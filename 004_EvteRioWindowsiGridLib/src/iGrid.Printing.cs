@@ -1,5 +1,7 @@
+using System;
 using System.Drawing;
 using System.Runtime.CompilerServices;
+using System.Windows.Forms;
 
 // The printing add-on lays the grid out on pages and draws it through the grid's own drawing.
 [assembly: InternalsVisibleTo("EvteRio.Windows.iGridLib.Printing")]
@@ -12,6 +14,26 @@ namespace EvteRio.Windows.iGridLib
     /// </summary>
     public partial class iGrid
     {
+        private static readonly bool cRunningOnMono = Type.GetType("Mono.Runtime") != null;
+
+        /// <summary>
+        /// Whether the grid is drawn enabled. While a modal dialog (a print preview, say) is open,
+        /// Mono sets Enabled false on the other open forms, where Windows leaves it true; drawing
+        /// for the printer does not take the disabled look from that.
+        /// </summary>
+        private bool IsEnabledForDrawing()
+        {
+            if (Enabled || !fAdjustDrawingForPrinter || !cRunningOnMono)
+                return Enabled;
+            // The grid's form is disabled by another form shown modally.
+            Control form = TopLevelControl;
+            if (form != null && !form.Enabled)
+                foreach (Form openForm in Application.OpenForms)
+                    if (openForm != form && openForm.Modal && openForm.Enabled)
+                        return true;
+            return false;
+        }
+
         /// <summary>
         /// Whether the row is printed: it is visible and not filtered out, and its parent groups
         /// are expanded unless all the groups are printed expanded.
@@ -71,6 +93,18 @@ namespace EvteRio.Windows.iGridLib
             int root = fHeaderSpanMap[rowIndex * fColCount + colIndex + 1];
             rootRowIndex = root / fColCount;
             rootColIndex = root % fColCount - 1;
+        }
+
+        /// <summary>
+        /// The root cell of the merged cell that covers the cell (public column indexes); a cell
+        /// that is not merged is its own root.
+        /// </summary>
+        internal void GetCellSpanRootForPrinting(int rowIndex, int colIndex, out int rootRowIndex, out int rootColIndex)
+        {
+            int colOrder = GetColOrder(colIndex + 1);
+            rootRowIndex = rowIndex;
+            IfMergedCellSetRowColToRoot(ref rootRowIndex, ref colOrder);
+            rootColIndex = fColIdxFromOrd[colOrder] - 1;
         }
 
         /// <summary>

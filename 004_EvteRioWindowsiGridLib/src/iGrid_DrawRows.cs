@@ -511,7 +511,7 @@ namespace EvteRio.Windows.iGridLib {
 
             fAdjustDrawingForPrinter = adjustForPrinter;
             iGControlState currentState = 
-                    base.Enabled && GetPropFromStyles_Enabled(cellData.Style, rData.CellStyle, colStyle) ? iGControlState.Normal : 
+                    IsEnabledForDrawing() && GetPropFromStyles_Enabled(cellData.Style, rData.CellStyle, colStyle) ? iGControlState.Normal : 
                          iGControlState.Disabled;
             Color foreColor, backColor;
             Font cellFont;
