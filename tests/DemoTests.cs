@@ -85,9 +85,9 @@ namespace Tests
 		}
 
 		// Raises a grid event through its protected On... method, as the grid does on user input.
-		static void Raise(iGrid grid, string onMethod, EventArgs e)
+		static void Raise(Control control, string onMethod, EventArgs e)
 		{
-			typeof(iGrid).GetMethod(onMethod, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(grid, new object[] { e });
+			control.GetType().GetMethod(onMethod, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(control, new object[] { e });
 		}
 
 		static int SampleRowCount
@@ -384,6 +384,14 @@ namespace Tests
 			TypeConverter modes = TypeDescriptor.GetConverter(typeof(iGGridLinesMode));
 			Assert.Equal(new[] { "None", "Horizontal", "Vertical", "HorizontalVertical" },
 				modes.GetStandardValues().Cast<object>().Select(m => modes.ConvertToString(m)));
+			// so does every enum of the library whose names outnumber its values
+			foreach (Type type in typeof(iGrid).Assembly.GetExportedTypes().Where(t => t.IsEnum
+				&& Enum.GetNames(t).Length > Enum.GetValues(t).Cast<object>().Distinct().Count()))
+			{
+				TypeConverter converter = TypeDescriptor.GetConverter(type);
+				List<string> names = converter.GetStandardValues().Cast<object>().Select(v => converter.ConvertToString(v)).ToList();
+				Assert.True(names.Distinct().Count() == names.Count, type.Name + ": " + string.Join(", ", names));
+			}
 		}
 
 		[Fact]
@@ -563,6 +571,47 @@ namespace Tests
 			iGrid grid = Grid(Open<FormAutoComplete>());
 			iGDropDownList list = (iGDropDownList)grid.Cols[0].CellStyle.DropDownControl;
 			Assert.True(list.Items.Count > 10);
+		}
+
+		// The list box of the drop-down window that is open.
+		static ListBox OpenList()
+		{
+			return Application.OpenForms.Cast<Form>().Where(f => f.Visible).SelectMany(f => f.Controls.OfType<ListBox>()).SingleOrDefault();
+		}
+
+		[Fact]
+		public void CellTextAutoCompleteSearchesAnOpenListWithTheDropDownMode()
+		{
+			Form form = Open<FormAutoComplete>();
+			iGrid grid = Grid(form);
+			Ctl<RadioButton>(form, "fRadioButtonDropDownFilter").Checked = true;
+			grid.Focus();
+
+			// the Drop-Down column has no text editor: typing opens the list and filters it
+			grid.SetCurCell(0, 1);
+			Raise(grid, "OnKeyPress", new KeyPressEventArgs('s'));
+			Assert.Empty(grid.Controls.OfType<TextBox>().Where(t => t.Visible));
+			ListBox list = OpenList();
+			Raise(list, "OnKeyPress", new KeyPressEventArgs('w'));
+			Assert.All(list.Items.Cast<object>(), item => Assert.StartsWith("Sw", item.ToString()));
+			Raise(list, "OnKeyDown", new KeyEventArgs(Keys.Enter));
+			Assert.Equal("Swahili", grid.Cells[0, 1].Value);
+
+			// the Combo column's list opened with F4 is filtered too, and its text is not completed
+			grid.SetCurCell(0, 2);
+			Raise(grid, "OnKeyDown", new KeyEventArgs(Keys.F4));
+			TextBox editor = grid.Controls.OfType<TextBox>().Single(t => t.Visible);
+			editor.Text = "s";
+			editor.AppendText("w");
+			Assert.All(OpenList().Items.Cast<object>(), item => Assert.StartsWith("Sw", item.ToString()));
+			Assert.Equal("sw", editor.Text);
+			// a list that typing opens seeks as Auto-Complete Mode says: all items, the text completed
+			Raise(editor, "OnKeyDown", new KeyEventArgs(Keys.Escape));
+			Assert.Null(OpenList());
+			editor.AppendText("e");
+			editor.SelectedText = "d";
+			Assert.True(OpenList().Items.Count > 10);
+			Assert.Equal("swedish", editor.Text);
 		}
 
 		#endregion

@@ -139,8 +139,15 @@ namespace Tests
 				manager.ColAutoFilter("int").FilterAsXmlString =
 					"<ColFilter><Condition operator=\"GreaterThan\">10</Condition></ColFilter>";
 				Assert.Equal(7, ShownRows(grid).Length);
+				grid.SetCurCell(0, 1);
 				manager.ReapplyFilter();
 				Assert.Equal(new[] { 1, 2, 6 }, ShownRows(grid));
+				// the hidden row 0 is no longer current, so Enter edits nothing; a shown row stays current
+				Assert.Null(grid.CurCell);
+				Assert.False(grid.RequestEditCurCell());
+				grid.SetCurCell(2, 1);
+				manager.ReapplyFilter();
+				Assert.Equal(2, grid.CurRow.Index);
 
 				manager.ColAutoFilter("int").Clear();
 				Assert.Equal(7, ShownRows(grid).Length);

@@ -277,6 +277,10 @@ namespace EvteRio.Windows.iGridLib.Filtering
 			{
 				fGrid.EndUpdate();
 			}
+			// a row that the filter hides does not stay current
+			iGRow curRow = fGrid.CurRow;
+			if (curRow != null && !fGrid.IsRowVisibleInternal(curRow.Index))
+				fGrid.CurRow = null;
 			fGrid.Invalidate();
 			if (FilterApplied != null)
 				FilterApplied(this, new iGFilterAppliedEventArgs(filtered, processed));

@@ -10,8 +10,12 @@ namespace EvteRio.Windows.iGridLib
 	/// </summary>
 	internal class iGDropDownForm : Form
 	{
-		internal iGDropDownForm()
+		// the window's control leaves the keyboard in the cell's text editor
+		internal readonly bool Popup;
+
+		internal iGDropDownForm(bool popup)
 		{
+			Popup = popup;
 			FormBorderStyle = FormBorderStyle.None;
 			ShowInTaskbar = false;
 			ControlBox = false;
@@ -30,6 +34,22 @@ namespace EvteRio.Windows.iGridLib
 		protected override bool ShowWithoutActivation
 		{
 			get { return true; }
+		}
+
+		/// <summary>
+		/// A window whose control does not take the keyboard is a pop-up: Mono leaves a pop-up
+		/// without caption to itself, so that no window manager activates it and takes the keys
+		/// typed in the cell's text editor.
+		/// </summary>
+		protected override CreateParams CreateParams
+		{
+			get
+			{
+				CreateParams cp = base.CreateParams;
+				if (Popup)
+					cp.Style |= unchecked((int)0x80000000); // WS_POPUP
+				return cp;
+			}
 		}
 	}
 
@@ -90,9 +110,14 @@ namespace EvteRio.Windows.iGridLib
 		{
 			if (IsDropDownFormVisible)
 				Hide();
+			if (fForm != null && fForm.Popup == focusControl)
+			{
+				fForm.Dispose();
+				fForm = null;
+			}
 			if (fForm == null)
 			{
-				fForm = new iGDropDownForm();
+				fForm = new iGDropDownForm(!focusControl);
 				fForm.Activated += Form_Activated;
 			}
 			fForm.RightToLeft = fGrid.RightToLeft;

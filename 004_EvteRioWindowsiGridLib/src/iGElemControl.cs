@@ -1,8 +1,11 @@
+using System.ComponentModel;
+
 namespace EvteRio.Windows.iGridLib
 {
     /// <summary>
     /// The elementary controls drawn in cells and column headers.
     /// </summary>
+    [TypeConverter(typeof(iGEnumConverter))]
     public enum iGElemControl
     {
         /// <summary>No elementary control.</summary>

@@ -151,6 +151,7 @@ namespace EvteRio.Windows.iGridLib
 	/// <summary>
 	/// The border drawn around the grid. Several names share the look of one kind of border.
 	/// </summary>
+	[TypeConverter(typeof(iGEnumConverter))]
 	public enum iGBorderStyle
 	{
 		/// <summary>The border follows the render style.</summary>
@@ -278,8 +279,8 @@ namespace EvteRio.Windows.iGridLib
 		TextEditable = None,
 		/// <summary>Same as None: the text is editable.</summary>
 		FreeText = None,
-		/// <summary>Same as None: the text of a drop-down cell is editable.</summary>
-		DropDownEditable = None,
+		/// <summary>Same as NoTextEdit: the value of a drop-down cell is chosen from its list.</summary>
+		DropDownEditable = NoTextEdit,
 		/// <summary>Same as NoTextEdit.</summary>
 		DropDownList = NoTextEdit,
 		/// <summary>Same as HasEllipsisButton.</summary>
@@ -598,6 +599,7 @@ namespace EvteRio.Windows.iGridLib
 	/// <summary>
 	/// The way the grid parts are painted. Values other than System and Flat paint a plain 3D look.
 	/// </summary>
+	[TypeConverter(typeof(iGEnumConverter))]
 	public enum iGRenderStyle
 	{
 		/// <summary>Themed painting of the operating system.</summary>
@@ -790,6 +792,7 @@ namespace EvteRio.Windows.iGridLib
 	/// changed cell part can move a row by masking the column's sort type. Names that compare the
 	/// same way share a value.
 	/// </summary>
+	[TypeConverter(typeof(iGEnumConverter))]
 	[Flags]
 	public enum iGSortType
 	{
@@ -892,6 +895,7 @@ namespace EvteRio.Windows.iGridLib
 	/// <summary>
 	/// The summary computed for a footer cell or a group.
 	/// </summary>
+	[TypeConverter(typeof(iGEnumConverter))]
 	public enum iGSummaryType
 	{
 		None,

@@ -1,4 +1,5 @@
 using System;
+using System.ComponentModel;
 
 namespace EvteRio.Windows.iGridLib
 {
@@ -32,6 +33,7 @@ namespace EvteRio.Windows.iGridLib
 	/// (after the arrow that increases the value). Buttons of one end follow each other in the
 	/// order of the collection. The other names are the same two places under other names.
 	/// </summary>
+	[TypeConverter(typeof(iGEnumConverter))]
 	public enum iGScrollBarCustomButtonAlign
 	{
 		/// <summary>At the near end: the top of a vertical bar, the left of a horizontal bar.</summary>

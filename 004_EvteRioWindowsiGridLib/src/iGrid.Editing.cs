@@ -27,6 +27,8 @@ namespace EvteRio.Windows.iGridLib
 		private IiGDropDownControl fEditDropDownControl;
 		// the list the typed text is completed from, or null
 		private iGDropDownList fEditAutoCompleteList;
+		// the open drop-down was opened by typing (auto-complete), not by the user
+		private bool fEditDropDownByTyping;
 		// the text the editor started with
 		private string fEditStartText;
 		// a commit or cancel is running
@@ -881,7 +883,9 @@ namespace EvteRio.Windows.iGridLib
 
 		/// <summary>
 		/// Shows the auto-complete list for the text typed so far (Seek: the whole list with the
-		/// first match selected, and the text completed; Filter: the matching items only).
+		/// first match selected, and the text completed; Filter: the matching items only). A list
+		/// that the user opened is searched with its DropDownMode, one that typing opened with its
+		/// AutoCompleteMode. A text that matches no item hides the list.
 		/// </summary>
 		private void UpdateAutoComplete()
 		{
@@ -889,22 +893,21 @@ namespace EvteRio.Windows.iGridLib
 			if (list == null || !IsGridInTextEdit() || fEndingEdit)
 				return;
 			string text = fCellEditControl.Text;
-			iGSearchAsTypeMode mode = list.SearchAsType.AutoCompleteMode;
+			bool listOpen = IsCellDropDownActive() && fDropDownManager.DropDownControl == list;
+			iGSearchAsTypeMode mode = listOpen && !fEditDropDownByTyping ? list.SearchAsType.DropDownMode : list.SearchAsType.AutoCompleteMode;
 			iGDropDownListItem match = list.FindFirstMatch(text);
-			if (text.Length == 0 || match == null && mode != iGSearchAsTypeMode.Filter)
+			if (text.Length == 0 || match == null)
 			{
-				if (IsCellDropDownActive() && fDropDownManager.DropDownControl == list)
+				if (listOpen)
 					fDropDownManager.Hide();
 				return;
 			}
-			if (!IsCellDropDownActive() || fDropDownManager.DropDownControl != list)
-				ShowEditDropDown(list, false);
-			list.SetSearch(text, mode);
-			if (list.VisibleItemCount == 0)
+			if (!listOpen)
 			{
-				fDropDownManager.Hide();
-				return;
+				ShowEditDropDown(list, false);
+				fEditDropDownByTyping = true;
 			}
+			list.SetSearch(text, mode);
 			fDropDownManager.UpdateBounds();
 
 			// Seek completes the text in place with the rest of the first match, selected so that
@@ -944,6 +947,7 @@ namespace EvteRio.Windows.iGridLib
 		/// <summary>Opens a drop-down under the edited cell with the cell's item selected.</summary>
 		private void ShowEditDropDown(IiGDropDownControl dropDownControl, bool focusDropDown)
 		{
+			fEditDropDownByTyping = false;
 			int rowIndex = fEditCell.RowIndex;
 			int colIndex = fEditCell.ColIndex;
 			iGCellData cellData = GetCellDataInternal(rowIndex, colIndex);
