@@ -73,7 +73,6 @@ namespace EvteRio.Windows.iGridLib
 		private Form fOwnerForm;
 		private bool fFilterAdded;
 		private bool fOutsideMouseDownPosted;
-		private bool fFocusControl;
 		private Rectangle fAnchorScreenBounds;
 
 		internal iGDropDownManager(iGrid grid)
@@ -118,7 +117,6 @@ namespace EvteRio.Windows.iGridLib
 			if (fForm == null)
 			{
 				fForm = new iGDropDownForm(!focusControl);
-				fForm.Activated += Form_Activated;
 			}
 			fForm.RightToLeft = fGrid.RightToLeft;
 
@@ -151,7 +149,6 @@ namespace EvteRio.Windows.iGridLib
 				fFilterAdded = true;
 			}
 
-			fFocusControl = focusControl;
 			fForm.Show();
 			fForm.Bounds = GetFormBounds();
 			if (focusControl)
@@ -211,15 +208,6 @@ namespace EvteRio.Windows.iGridLib
 			}
 			fControl = null;
 			dropDownControl.OnHide();
-		}
-
-		private void Form_Activated(object sender, EventArgs e)
-		{
-			// A window manager may activate the window when it is shown again (under Mono): unless
-			// its control is to take the keyboard or the user clicks in it, the keyboard stays in
-			// the owner form's cell editor.
-			if (!fFocusControl && Control.MouseButtons == MouseButtons.None && fOwnerForm != null)
-				fOwnerForm.Activate();
 		}
 
 		private void OwnerForm_MoveOrResize(object sender, EventArgs e)
