@@ -85,7 +85,7 @@ namespace Tests
 		}
 
 		// Raises a grid event through its protected On... method, as the grid does on user input.
-		static void Raise(Control control, string onMethod, EventArgs e)
+		internal static void Raise(Control control, string onMethod, EventArgs e)
 		{
 			control.GetType().GetMethod(onMethod, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(control, new object[] { e });
 		}

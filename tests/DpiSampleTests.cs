@@ -162,6 +162,30 @@ namespace Tests
 		}
 
 		[Fact]
+		public void MiscFormHeaderListsOpenUnderTheButtonClickedInTheGroupBox()
+		{
+			GridMiscForm form = Open<GridMiscForm>("buttonMisc");
+			Find<CheckBox>(form, "checkBoxHeaderComboButtons").Checked = true;
+
+			// Col 4 is grouped: the mouse moves over the group box until it is on that header's button
+			iGColHdrMouseMoveEventArgs button = null;
+			fGrid.ColHdrMouseMove += (s, e) =>
+			{
+				if (e.ColIndex == 4 && e.ElemControl == iGElemControl.ComboButton)
+					button = e;
+			};
+			for (int y = 0; y < fGrid.Height && button == null; y += 2)
+				for (int x = 0; x < fGrid.Width && button == null; x += 2)
+					DemoTests.Raise(fGrid, "OnMouseMove", new MouseEventArgs(MouseButtons.None, 0, x, y, 0));
+			Assert.NotNull(button);
+			DemoTests.Raise(fGrid, "OnMouseDown", new MouseEventArgs(MouseButtons.Left, 1, button.MousePos.X, button.MousePos.Y, 0));
+
+			Form list = fMain.OwnedForms.Single(f => f.Visible && f.FormBorderStyle == FormBorderStyle.None);
+			Rectangle header = fGrid.RectangleToScreen(button.Bounds);
+			Assert.True(list.Top == header.Bottom || list.Bottom == header.Top, list.Bounds + " is not at " + header);
+		}
+
+		[Fact]
 		public void PresetsFormTouchEnlargesTheGridAndDesktopRestoresIt()
 		{
 			float fontSize = fGrid.Font.Size;

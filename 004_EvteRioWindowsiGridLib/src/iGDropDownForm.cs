@@ -117,6 +117,7 @@ namespace EvteRio.Windows.iGridLib
 			if (fForm == null)
 			{
 				fForm = new iGDropDownForm(!focusControl);
+				fForm.Deactivate += Form_Deactivate;
 			}
 			fForm.RightToLeft = fGrid.RightToLeft;
 
@@ -142,6 +143,7 @@ namespace EvteRio.Windows.iGridLib
 				fForm.Owner = fOwnerForm;
 				fOwnerForm.Move += OwnerForm_MoveOrResize;
 				fOwnerForm.Resize += OwnerForm_MoveOrResize;
+				fOwnerForm.Deactivate += Form_Deactivate;
 			}
 			if (!fFilterAdded)
 			{
@@ -152,7 +154,10 @@ namespace EvteRio.Windows.iGridLib
 			fForm.Show();
 			fForm.Bounds = GetFormBounds();
 			if (focusControl)
+			{
+				fForm.Activate();
 				control.Focus();
+			}
 			dropDownControl.OnShow();
 		}
 
@@ -192,6 +197,7 @@ namespace EvteRio.Windows.iGridLib
 			{
 				fOwnerForm.Move -= OwnerForm_MoveOrResize;
 				fOwnerForm.Resize -= OwnerForm_MoveOrResize;
+				fOwnerForm.Deactivate -= Form_Deactivate;
 				fOwnerForm = null;
 			}
 			if (fFilterAdded)
@@ -213,6 +219,21 @@ namespace EvteRio.Windows.iGridLib
 		private void OwnerForm_MoveOrResize(object sender, EventArgs e)
 		{
 			PostOutsideMouseDown();
+		}
+
+		private void Form_Deactivate(object sender, EventArgs e)
+		{
+			// the activation may go to another window (a click on its title bar, which the message
+			// filter does not see): decide once it has settled
+			if (fGrid.IsHandleCreated)
+				fGrid.BeginInvoke(new MethodInvoker(CloseIfActivationLeft));
+		}
+
+		private void CloseIfActivationLeft()
+		{
+			Form active = Form.ActiveForm;
+			if (active != fForm && active != fOwnerForm)
+				PostOutsideMouseDown();
 		}
 
 		public bool PreFilterMessage(ref Message m)

@@ -152,7 +152,7 @@ namespace EvteRio.Windows.iGridLib
 		public bool RequestEditColHdr(int rowIndex, int colIndex)
 		{
 			CheckColHdrIndexes(rowIndex, colIndex + 1);
-			return RequestEditColHdrInternal(rowIndex, colIndex + 1);
+			return RequestEditColHdrInternal(rowIndex, colIndex + 1, Rectangle.Empty);
 		}
 
 		#endregion
@@ -1250,9 +1250,10 @@ namespace EvteRio.Windows.iGridLib
 
 		/// <summary>
 		/// Opens the drop-down of a column header cell (internal column index) under it, with the
-		/// item chosen last (the header's AuxValue) selected.
+		/// item chosen last (the header's AuxValue) selected. The bounds are those of the header
+		/// clicked in the group box, or empty for its place in the grid's header.
 		/// </summary>
-		internal bool RequestEditColHdrInternal(int rowIndex, int colIndex)
+		internal bool RequestEditColHdrInternal(int rowIndex, int colIndex, Rectangle bounds)
 		{
 			if (!fEditCell.IsEmpty && !CommitEditCurCell())
 				return false;
@@ -1266,7 +1267,7 @@ namespace EvteRio.Windows.iGridLib
 				return false;
 			Font font = GetPropFromStyles_Font(colHdrData.Style, null, colStyle);
 
-			Rectangle bounds = RectangleToScreen(GetColHdrBounds(rowIndex, GetColOrder(colIndex)));
+			bounds = RectangleToScreen(bounds.IsEmpty ? GetColHdrBounds(rowIndex, GetColOrder(colIndex)) : bounds);
 			fColHdrDropDownActive = true;
 			fColHdrDropDownRowIndex = rowIndex;
 			fColHdrDropDownColIndex = colIndex;

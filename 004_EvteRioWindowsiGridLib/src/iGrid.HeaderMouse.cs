@@ -673,7 +673,7 @@ namespace EvteRio.Windows.iGridLib
 				Invalidate(fMouseData.CellBounds);
 				if (fMouseData.HeaderGroupBox)
 					rowIndex = 0;
-				RequestEditColHdrInternal(rowIndex, colIndex);
+				RequestEditColHdrInternal(rowIndex, colIndex, fMouseData.HeaderGroupBox ? fMouseData.CellBounds : Rectangle.Empty);
 			}
 		}
 
