@@ -233,7 +233,7 @@ namespace EvteRio.Windows.iGridLib
 		{
 			Form active = Form.ActiveForm;
 			if (active != fForm && active != fOwnerForm)
-				PostOutsideMouseDown();
+				RaiseOutsideMouseDown();
 		}
 
 		public bool PreFilterMessage(ref Message m)
