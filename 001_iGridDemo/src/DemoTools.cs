@@ -177,6 +177,7 @@ namespace iGridDemo
 				}
 				catch (Exception ex)
 				{
+					fDoc = null;
 					MessageBox.Show("The following problem with loading settings file appeared:\n\r" +
 						ex.Message + "\n\r\n\rThis will not affect the functionality of samples.");
 				}
@@ -456,9 +457,6 @@ namespace iGridDemo
 			}
 
 			fTimer = new Timer();
-			// This form is the one ShowTip, SaveTipIndex and the print error box read later, so it
-			// must be set before the timer starts.
-			fTipActivatorForm = form;
 			if (showTips)
 			{
 				if (fFormTip != null)
@@ -470,6 +468,10 @@ namespace iGridDemo
 				// shown.
 				fTimer.Tick += new EventHandler(ShowTip);
 			}
+
+			// This form is the one ShowTip, SaveTipIndex and the print error box read later, so it
+			// must be set before the timer starts.
+			fTipActivatorForm = form;
 
 			// The tip is deferred to a timer tick so it appears after the calling form has
 			// finished showing.
