@@ -144,7 +144,7 @@ namespace iGridDemo
                 Rectangle rect = e.Bounds;
                 // Shrinks the rectangle by 4 on each side, so a 20x16 button becomes 12x8.
                 rect.Inflate(-4, -4);
-                if (rect.Width > 0 || rect.Height > 0) {
+                if (rect.Width > 0 && rect.Height > 0) {
                     Color color1, color2;
                     if (e.State == EvteRio.Windows.iGridLib.iGControlState.Hot) {
                         color1 = Color.FromArgb(255, 205, 205);
