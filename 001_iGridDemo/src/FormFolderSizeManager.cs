@@ -60,8 +60,8 @@ namespace iGridDemo
 		}
 		void RescanDrives()
 		{
-			// This only requests cancellation. A run in progress ends as cancelled and does not
-			// dequeue again.
+			// This only requests cancellation. A run in progress ends as cancelled, and the
+			// completed handler starts a new run only for items queued after this point.
 			fBackgroundWorker.CancelAsync();
 			lock (fItemQueue)
 			{
@@ -169,7 +169,7 @@ namespace iGridDemo
 				size = CalcFilesSize(dirInfo, worker);
 
 			// On cancel the sizes are partial (0), so no result is reported. The completed handler
-			// then returns without starting another run.
+			// then starts another run only if items were queued since.
 			if (worker.CancellationPending)
 				e.Cancel = true;
 			else
@@ -191,7 +191,11 @@ namespace iGridDemo
 			fToolStripStatusLabel.Text = null;
 
 			if (e.Cancelled)
+			{
+				if (fItemQueue.Count > 0)
+					fBackgroundWorker.RunWorkerAsync();
 				return;
+			}
 
 			QueuedItemSize queuedItemSize = e.Result as QueuedItemSize;
 			iGRow row= null;
@@ -253,6 +257,10 @@ namespace iGridDemo
 		private void FormFolderSizeManager_FormClosing(object sender, FormClosingEventArgs e)
 		{
 			fBackgroundWorker.CancelAsync();
+			lock (fItemQueue)
+			{
+				fItemQueue.Clear();
+			}
 		}
 
 		private string BuildRowKey(string path, bool isFolder)
