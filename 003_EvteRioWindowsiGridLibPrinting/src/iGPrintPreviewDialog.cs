@@ -131,9 +131,9 @@ namespace EvteRio.Windows.iGridLib.Printing
 
 				// Redraw the control.
 				fPrintPreviewControl.InvalidatePreview();
-
-				(sender as Timer).Dispose();
 			}
+
+			(sender as Timer).Dispose();
 		}
 
 		/// <summary>
@@ -225,7 +225,10 @@ namespace EvteRio.Windows.iGridLib.Printing
 
 		private int CurrentPageNo()
 		{
-			return Int32.Parse(fToolStripTextBoxCurrentPage.Text);
+			int pageNo;
+			if (!Int32.TryParse(fToolStripTextBoxCurrentPage.Text, out pageNo))
+				pageNo = fPrintPreviewControl.StartPage + 1;
+			return pageNo;
 		}
 
 		private void fToolStripMenuItemZoom_Click(object sender, EventArgs e)
