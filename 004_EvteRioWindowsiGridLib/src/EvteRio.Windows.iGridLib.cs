@@ -91,14 +91,18 @@ namespace EvteRio.Windows.iGridLib
                     cell1 = page1.GetCellData(rowNC1.RowIndex, colIdx);
                     cell2 = cellsData[colIdx];
                 }
-                // The first key that gives a positive result decides. Keys that give a negative
-                // result are passed over rather than ending the loop, so a row can be reported in
-                // order even when a later key is reversed.
-                if (iGCellsComparer.CompareCells(this, sortData, i,
+                // The first key that gives a nonzero result decides. Keys that compare equal
+                // pass the decision on to the next key.
+                int cmpResult = iGCellsComparer.CompareCells(this, sortData, i,
                         cell1, cell2, rowStyle1, rowStyle2,
-                        rowIndex1, rowIndex2, rowIndex1, rowIndex2, false, false) > 0)
+                        rowIndex1, rowIndex2, rowIndex1, rowIndex2, false, false);
+                if (cmpResult > 0)
                 {
                     return false;
+                }
+                if (cmpResult < 0)
+                {
+                    return true;
                 }
             }
             return true;
@@ -146,12 +150,11 @@ namespace EvteRio.Windows.iGridLib
                 {
                     object auxValue = dropDownControl.GetItemByValue(value, false);
                     // This call can re-sort again under AuxText or LinkedValue sorting. Its
-                    // returned index is discarded, so rowIndex here relies on the value sort
-                    // having placed the row already.
-                    SetCellAuxValueAndInvalidateGrid(rowIndex, colIndex, auxValue, ensureVisible);
+                    // returned index is kept, so the follow-up work targets the same row.
+                    rowIndex = SetCellAuxValueAndInvalidateGrid(rowIndex, colIndex, auxValue, ensureVisible);
                     if (auxValue != null)
                     {
-                        SetCellImageIndexAndInvalidateGrid(rowIndex, colIndex,
+                        rowIndex = SetCellImageIndexAndInvalidateGrid(rowIndex, colIndex,
                             dropDownControl.GetItemImageIndex(auxValue), ensureVisible);
                     }
                 }
@@ -673,7 +676,7 @@ namespace EvteRio.Windows.iGridLib
             else
             {
                 tmpMinOrder = srcOrder;
-                tmpColumnIndex = fColIdxFromOrd[srcOrder + 1];
+                tmpColumnIndex = fColIdxFromOrd[srcOrder + count];
             }
             for (int i = srcRowInMergedHdr; i < fHeaderRowCount; i++)
             {
