@@ -105,9 +105,9 @@ namespace EvteRio.Windows.iGridLib
 			get { return fGrid.fFooterRowCount; }
 			set
 			{
-				// This setter never accepts fewer than one footer row; zero or negative values
+				// This setter never accepts a negative number of footer rows; negative values
 				// throw.
-				if (value < 1) throw new System.ArgumentOutOfRangeException();
+				if (value < 0) throw new System.ArgumentOutOfRangeException();
 				fGrid.SetFooterRowCount(value);
 			}
 		}
