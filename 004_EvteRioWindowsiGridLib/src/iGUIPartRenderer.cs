@@ -445,12 +445,12 @@ namespace EvteRio.Windows.iGridLib
                 GraphicsContainer containerState = null;
                 if (align == iGSizeBoxAlign.Left)
                 {
-                    // The flip is applied before the translate, so a point x draws at side_x - x.
-                    // x_pos is then mirrored about the grip's own width and not about the box
-                    // position.
+                    // The flip is applied before the translate, so a point x draws at
+                    // 2 * x_pos + side_x - x. The grip is then mirrored about its own centre
+                    // and stays on the box.
                     containerState = g.BeginContainer();
                     g.ScaleTransform(-1, 1);
-                    g.TranslateTransform(-side_x, 0);
+                    g.TranslateTransform(-(2 * x_pos + side_x), 0);
                 }
 
                 ControlPaint.DrawSizeGrip(g, backColor, x_pos, y_pos, side_x, side_y);
