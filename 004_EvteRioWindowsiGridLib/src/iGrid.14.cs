@@ -100,10 +100,10 @@ public partial class iGrid : Control, ISupportInitialize, ICustomTypeDescriptor
 									iCol = -1;
 							}
 							if (foundRowKey && !options.AddRowKeyCol)
-								if (i > iRowKeyCol)
+								if (i > iRowKeyCol && iCol >= 0)
 									--iCol;
 							if (foundRowLevel && !options.AddRowLevelCol)
-								if (i > iRowLevelCol)
+								if (i > iRowLevelCol && iCol >= 0)
 									--iCol;
 							// The index is stored one above iCol, so the row text field (iCol -1)
 							// maps to 0 and grid column 0 maps to 1. The footer code likewise
