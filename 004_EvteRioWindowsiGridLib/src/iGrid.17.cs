@@ -266,6 +266,8 @@ namespace EvteRio.Windows.iGridLib
             {
                 // The first move of a drag sets up the resize data before any width changes.
                 BeginColResize();
+                if (fMouseData.IsEmpty)
+                    return;
                 fIsColResizing = true;
             }
 
