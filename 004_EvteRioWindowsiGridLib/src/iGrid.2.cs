@@ -532,7 +532,7 @@ namespace EvteRio.Windows.iGridLib
                 {
                     if (rowIndex < fViewportFirstRowIndex) // is above viewport
                     {
-                        if (IsScrollableVert())
+                        if (IsScrollableVert() && a > 0)
                         {
                             y -= fVScrollBar.Value;
                         }
@@ -951,7 +951,7 @@ namespace EvteRio.Windows.iGridLib
             // separately.
             if (IsGroupRow(row))
             {
-                GetRowXAndWidth(rightToLeft, row.Level, rowIndex < fFrozenRowCount, out cellX, out nearAreaWidth);
+                GetRowXAndWidth(rightToLeft, row.Level, rowIndex < fFrozenRowCount || includeLevel, out cellX, out nearAreaWidth);
                 if (x < cellX || x >= cellX + nearAreaWidth)
                 {
                     bounds = Rectangle.Empty;
