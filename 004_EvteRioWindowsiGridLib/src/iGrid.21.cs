@@ -317,6 +317,7 @@ namespace EvteRio.Windows.iGridLib
                             fEnterMergedCellColOrder = startColOrder;
                             break;
                         }
+                        rowIndex = startRowIndex;
                     }
                 }
             }
@@ -453,7 +454,7 @@ namespace EvteRio.Windows.iGridLib
                         colOrder = GetColOrderOfLastCellToNavigateInRow(rowIndex);
                     if (0 <= colOrder && CanSelectCell(rowIndex, colOrder, false))
                     {
-                        newCurCellColIndex = GetColIndex(colOrder);
+                        newCurCellColIndex = colOrder;
                         newCurCellRowIndex = rowIndex;
                         return true;
                     }
@@ -471,7 +472,7 @@ namespace EvteRio.Windows.iGridLib
 
                 if (CanSelectCell(fCurCell.RowIndex, colOrder, false))
                 {
-                    newCurCellColIndex = GetColIndex(colOrder);
+                    newCurCellColIndex = colOrder;
                     newCurCellRowIndex = fCurCell.RowIndex;
                     return true;
                 }
@@ -991,7 +992,7 @@ namespace EvteRio.Windows.iGridLib
                                 foundRow = true;
 
                                 rowIndex = row;
-                                colOrder = GetColIndex(co);
+                                colOrder = co;
                             }
                             // IfMergedCellSetRowColToRoot may have moved the loop variable up to a
                             // merge root. Resetting it to the examined row stops the downward scan
