@@ -553,7 +553,9 @@ namespace EvteRio.Windows.iGridLib
         colIndex = GetColIndexOfCellToSelectWhenNotIncludedInSelectionColIsClicked(rowIndex);
         if (colIndex < 0)
           return false;
-        IfMergedCellSetRowColToRoot(ref rowIndex, ref colIndex);
+        int colOrder = GetColOrder(colIndex);
+        IfMergedCellSetRowColToRoot(ref rowIndex, ref colOrder);
+        colIndex = fColIdxFromOrd[colOrder];
       }
       else
         if (!CanSelectCell(rowIndex, GetColOrder(colIndex), false, false))
@@ -904,7 +906,7 @@ namespace EvteRio.Windows.iGridLib
       if (!fCurCell.IsEmpty && CanSelectCell(fCurCell.RowIndex, GetColOrder(internalColIndex), false))
         rowIndex = fCurCell.RowIndex;
       else {
-        rowIndex = GetRowIndexOfFirstCellToNavigateInCol(colIndex);
+        rowIndex = GetRowIndexOfFirstCellToNavigateInCol(internalColIndex);
         if (rowIndex < 0)
           rowIndex = 0;
       }
