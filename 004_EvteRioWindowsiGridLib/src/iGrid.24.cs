@@ -1063,9 +1063,8 @@ namespace EvteRio.Windows.iGridLib
                         if (this.fSortByLevels)
                         {
                             // The starting level is taken from the first row of the scope. That
-                            // lookup uses the scope-relative index without the rowIndex offset,
-                            // unlike the loop above.
-                            this.SortNormalRowsHierarchically(firstScopeRowIndex, (i - firstScopeRowIndex), this.GetRowDataInternal(firstScopeRowIndex).Level, out _, map, _map, hierarchicalRowNavigatorComparer, rowNavigatorMapComparer);
+                            // lookup adds the rowIndex offset, like the loop above.
+                            this.SortNormalRowsHierarchically(firstScopeRowIndex, (i - firstScopeRowIndex), this.GetRowDataInternal(rowIndex + firstScopeRowIndex).Level, out _, map, _map, hierarchicalRowNavigatorComparer, rowNavigatorMapComparer);
                         }
                         else
                             Array.Sort(map, firstScopeRowIndex, i - firstScopeRowIndex, rowNavigatorMapComparer);
