@@ -128,6 +128,7 @@ public partial class iGrid
                 bool groupChanged = false;
                 if (isFirstRow) {
                     isFirstRow = false;
+                    initialRowIndex = rowNavMap[mapIndex].InitialRowIndex;
                 }
                 else
                 {
