@@ -133,10 +133,11 @@ namespace EvteRio.Windows.iGridLib
 
             #region endColOrder get
 
-            // colData still holds the last visible column looked at, so it gives the width of the
+            // colData is set to the last visible column looked at, so it gives the width of the
             // end column.
             if (startColFound) {
                 endColOrder = endColFoundColOrder;
+                colData = fColDatas[fColIdxFromOrd[endColOrder]];
                 endX = x;
                 // In right-to-left mode x is already the left edge of the end column. In
                 // left-to-right mode it is the right edge, so the width is taken off.
@@ -202,6 +203,7 @@ namespace EvteRio.Windows.iGridLib
 
             // endY is the top of the last visible row, found by taking its height off the running
             // bottom edge.
+            rowData = GetRowDataInternal(endRow);
             endY = y - rowData.Height;
             endHeight = rowData.Height;
 
