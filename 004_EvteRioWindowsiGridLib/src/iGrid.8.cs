@@ -193,8 +193,10 @@ namespace EvteRio.Windows.iGridLib
 				}
 			}
 
-			// The order is looked up only when the last visible index actually changed.
-			if(this.fLastVisibleColIndex != oldLastVisibleColIndex)
+			// The order is looked up only when the last visible index changed or the insertion
+			// shifted its order.
+			if(this.fLastVisibleColIndex != oldLastVisibleColIndex ||
+				insertBeforeColOrder <= this.fLastVisibleColOrder)
 				this.fLastVisibleColOrder = this.GetColOrder(this.fLastVisibleColIndex);
 
 			if(this.fPageCount > 0) {
