@@ -98,6 +98,10 @@ namespace EvteRio.Windows.iGridLib
 		internal static extern IntPtr CreateCompatibleDC(IntPtr hdc);
 
 		[DllImport("gdi32.dll")]
+		[return: MarshalAs(UnmanagedType.Bool)]
+		internal static extern bool DeleteDC(IntPtr hdc);
+
+		[DllImport("gdi32.dll")]
 		internal static extern IntPtr SelectObject(IntPtr hdc, IntPtr hObject);
 
 		#endregion

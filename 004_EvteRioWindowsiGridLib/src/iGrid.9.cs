@@ -279,7 +279,7 @@ namespace EvteRio.Windows.iGridLib
       }finally{
         // Both GDI handles are freed here even when painting fails. Bitmap.FromHbitmap makes its
         // own image, so hBitmap is still owned here.
-        iGNativeMethods.DeleteObject(hDC);
+        iGNativeMethods.DeleteDC(hDC);
         iGNativeMethods.DeleteObject(hBitmap);
       }
     }

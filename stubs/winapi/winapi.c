@@ -13,7 +13,7 @@
  *    through GDI+ and once through GDI, and draws through Graphics, so the GDI clip is kept
  *    as bookkeeping: a clip made of rectangle intersections is itself one rectangle.
  *  - memory bitmaps and their device context (CreateCompatibleBitmap, CreateCompatibleDC,
- *    SelectObject, DeleteObject) through libgdiplus. Under Mono an HDC is the libgdiplus
+ *    SelectObject, DeleteObject, DeleteDC) through libgdiplus. Under Mono an HDC is the libgdiplus
  *    graphics pointer that Graphics.GetHdc returns (and Graphics.FromHdc takes), and an
  *    HBITMAP is a libgdiplus bitmap (Bitmap.FromHbitmap clones it). While Mono holds an HDC,
  *    libgdiplus refuses drawing on it, so nothing here draws on a passed HDC.
@@ -329,16 +329,25 @@ BOOL DeleteObject(HANDLE hobj)
 			waiting_bitmap = NULL;
 		GdipDisposeImage(hobj);
 		break;
-	case KIND_DC: {
-		MEMDC *dc = e->data;
-		GdipDeleteGraphics(dc->graphics);
-		if (dc->owns_surface)
-			GdipDisposeImage(dc->surface);
-		forget_clip(hobj);
-		free(dc);
-		break;
+	case KIND_DC:
+		/* a device context is freed by DeleteDC, as on Windows */
+		return FALSE;
 	}
-	}
+	remove_entry(e);
+	return TRUE;
+}
+
+BOOL DeleteDC(HANDLE hdc)
+{
+	ENTRY *e = find_entry(hdc);
+	if (!e || e->kind != KIND_DC)
+		return FALSE;
+	MEMDC *dc = e->data;
+	GdipDeleteGraphics(dc->graphics);
+	if (dc->owns_surface)
+		GdipDisposeImage(dc->surface);
+	forget_clip(hdc);
+	free(dc);
 	remove_entry(e);
 	return TRUE;
 }
