@@ -1054,11 +1054,11 @@ namespace EvteRio.Windows.iGridLib
                 // and before the row is auto-sized, since auto-sizing can change the layout.
                 EmptyMouse();
                 
-                DoRowHeightStartChange(oldHeight);
+                OnRowHeightStartChange(new iGRowHeightEventArgs(adjRow, oldHeight));
 
                 int newHeight = AutoHeightRow(adjRow);
 
-                DoRowHeightEndChange(newHeight);
+                OnRowHeightEndChange(new iGRowHeightEventArgs(adjRow, newHeight));
             }
         }
 
