@@ -229,7 +229,7 @@ namespace EvteRio.Windows.iGridLib
                     {
                         // LParam holds screen coordinates, so the point is converted to client
                         // coordinates before the hit test.
-                        Point p = new Point(m.LParam.ToInt32());
+                        Point p = new Point(unchecked((int)m.LParam.ToInt64()));
                         p = this.PointToClient(p);
                         if (IsPointOverSizeBoxArea(p.X, p.Y, true))
                         {
