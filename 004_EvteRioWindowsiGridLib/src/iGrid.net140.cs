@@ -576,7 +576,7 @@ namespace EvteRio.Windows.iGridLib
 
 	// Adjust for RightToLeft
 	if (RightToLeft == RightToLeft.Yes)
-	  x += Width - w;
+	  x += fVScrollBar.Width;
       }
 
       // The width of the area is limited because some width has to be saved for the row scroll bar
