@@ -48,7 +48,7 @@ namespace EvteRio.Windows.iGridLib {
 			// cell in the first moved column, or in the column after the block, means the move
 			// would split a merged cell.
 			if(fMergedCellCountHorz > 0) {
-				if(srcColIndex > 1) {
+				if(srcOrder > 0) {
 					for(int rowIndex = 0; rowIndex < fRowCount; rowIndex++) {
 						if(GetCellDataInternal(rowIndex, srcColIndex).SpanCols < 0) {
 							reasonCantMove = "Cannot break merged cells"; return false;
