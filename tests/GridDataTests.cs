@@ -197,6 +197,14 @@ namespace Tests
 				Assert.Equal(3, grid.Cols.Count);
 				Assert.Equal(new object[] { "Ann", "Bob", "Cid" }, ColValues(grid, 1));
 				Assert.Equal(10m, grid.Cells[1, "total sales"].Value);
+
+				// A row text field after the row key field fills the row text cells.
+				grid.Cols.Count = 0;
+				grid.RowTextCol.Key = "first name";
+				grid.FillWithData(Companies().CreateDataReader(), new iGFillWithDataOptions { RowKeyCol = "Company" });
+				Assert.Equal(1, grid.Cols.Count);
+				Assert.Equal("Bob", grid.Rows["Alpha"].RowTextCell.Value);
+				Assert.Equal(10m, grid.Cells["Alpha", "total sales"].Value);
 			}
 		}
 

@@ -227,6 +227,9 @@ namespace Tests
 				grid.UpdateFooterSummaries();
 				Assert.Equal(2, Convert.ToInt32(grid.Footer.Cells[0, 1].Value));
 				Assert.Equal(3.5m, Convert.ToDecimal(grid.Footer.Cells[1, 1].Value));
+				// No footer rows is a valid count.
+				grid.Footer.Rows.Count = 0;
+				Assert.Equal(0, grid.Footer.Rows.Count);
 			}
 		}
 

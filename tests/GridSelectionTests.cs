@@ -43,6 +43,10 @@ namespace Tests
 				// Shift does not extend the selection in single selection mode.
 				grid.Press(Keys.Up | Keys.Shift);
 				Assert.Equal(new[] { "1,1" }, Names(grid.SelectedCells));
+				// End goes to the column shown last, also when the columns are reordered.
+				grid.Cols[0].Order = 2;
+				grid.Press(Keys.End);
+				Assert.Equal(0, grid.CurCell.ColIndex);
 			}
 		}
 

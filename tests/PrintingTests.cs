@@ -243,6 +243,7 @@ namespace Tests
 				int pageCount = manager.CalcPageCount();
 				string pagesLabel = null;
 				PrintPreviewControl preview = null;
+				string pageAfterNext = null;
 				DateTime start = DateTime.Now;
 				Timer timer = new Timer();
 				timer.Interval = 100;
@@ -257,7 +258,18 @@ namespace Tests
 					if (pagesLabel == "of " + pageCount || DateTime.Now - start > TimeSpan.FromSeconds(20))
 					{
 						timer.Stop();
-						dialog.Close();
+						// With the page box cleared, Next goes on from the page shown.
+						ToolStripTextBox pageBox = toolStrip.Items.OfType<ToolStripTextBox>().First();
+						pageBox.Text = "";
+						try
+						{
+							toolStrip.Items["fToolStripButtonPageNext"].PerformClick();
+							pageAfterNext = pageBox.Text;
+						}
+						finally
+						{
+							dialog.Close();
+						}
 					}
 				};
 				timer.Start();
@@ -267,6 +279,7 @@ namespace Tests
 				Assert.NotNull(preview);
 				Assert.Same(manager.Document, preview.Document);
 				Assert.Equal("of " + pageCount, pagesLabel);
+				Assert.Equal("2", pageAfterNext);
 			}
 		}
 	}
