@@ -441,7 +441,7 @@ namespace EvteRio.Windows.iGridLib
             }
         }
 
-        private bool FindLastCol(ref int newCurCellRowIndex, ref int newCurCellColIndex)
+        private bool FindLastCol(ref int newCurCellRowIndex, ref int newCurCellColOrder)
         {
             if (fCurCell.IsEmpty)
             {
@@ -454,7 +454,7 @@ namespace EvteRio.Windows.iGridLib
                         colOrder = GetColOrderOfLastCellToNavigateInRow(rowIndex);
                     if (0 <= colOrder && CanSelectCell(rowIndex, colOrder, false))
                     {
-                        newCurCellColIndex = colOrder;
+                        newCurCellColOrder = colOrder;
                         newCurCellRowIndex = rowIndex;
                         return true;
                     }
@@ -472,7 +472,7 @@ namespace EvteRio.Windows.iGridLib
 
                 if (CanSelectCell(fCurCell.RowIndex, colOrder, false))
                 {
-                    newCurCellColIndex = colOrder;
+                    newCurCellColOrder = colOrder;
                     newCurCellRowIndex = fCurCell.RowIndex;
                     return true;
                 }
